@@ -1,0 +1,103 @@
+using ETWDMS.Constant;
+using System.Configuration;
+
+namespace ETWDMS.Configs
+{
+    public class AppConfig
+    {
+        public static string PresetDirectory
+        {
+            get 
+            {
+                // A missing key makes AppSettings return null and ToString throw, unlike the
+                // parsed settings below.
+                return ConfigurationManager.AppSettings["PresetDirectory"].ToString();
+            }
+            set
+            {
+                // Changes only the in-memory settings; nothing here saves them to the config file.
+                ConfigurationManager.AppSettings.Set("PresetDirectory", value);
+            }
+        }
+
+        public static string HistoryDirectory
+        {
+            get
+            {
+                return ConfigurationManager.AppSettings["HistoryDirectory"].ToString();
+            }
+            set
+            {
+                ConfigurationManager.AppSettings.Set("HistoryDirectory", value);
+            }
+        }
+
+        public static string LogDirectory
+        {
+            get
+            {
+                return ConfigurationManager.AppSettings["LogDirectory"].ToString();
+            }
+            set
+            {
+                ConfigurationManager.AppSettings.Set("LogDirectory", value);
+            }
+        }
+
+        public static string DocDirectory
+        {
+            get
+            {
+                return ConfigurationManager.AppSettings["DocDirectory"].ToString();
+            }
+            set
+            {
+                ConfigurationManager.AppSettings.Set("DocDirectory", value);
+            }
+        }
+
+        public static ConstantCommon.DataStorageMode DataStorageMode
+        {
+            get
+            {
+                try
+                {
+                    // A missing or non-numeric value falls back to File; an integer outside the
+                    // enum is cast through unchecked.
+                    return (ConstantCommon.DataStorageMode)int.Parse(ConfigurationManager.AppSettings["DataStorageMode"].ToString());
+                }
+                catch
+                { 
+                    return ConstantCommon.DataStorageMode.File; 
+                }
+            }
+            set
+            {
+                ConfigurationManager.AppSettings.Set("DataStorageMode", ((int)value).ToString());
+            }
+        }
+
+        public static bool AutoSyncDatetime
+        {
+            get
+            {
+                try
+                {
+                    // Only "1" counts as on; any other number reads as off, and a missing or bad
+                    // value gives false.
+                    return int.Parse(ConfigurationManager.AppSettings["AutoSyncDatetime"].ToString()) == 1;
+                }
+                catch
+                {
+                    return false;
+                }
+            }
+            set
+            {
+                // Stored as "1" or "0" so the getter's comparison with 1 reads it back.
+                ConfigurationManager.AppSettings.Set("AutoSyncDatetime", value ? "1" : "0");
+                var text = ConfigurationManager.AppSettings["AutoSyncDatetime"].ToString();
+            }
+        }
+    }
+}

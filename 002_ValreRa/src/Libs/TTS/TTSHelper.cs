@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Runtime.InteropServices;
+
+namespace ValreRa.Libs.TTS
+{
+    public class TTSHelper
+    {
+        public struct COPYDATASTRUCT
+        {
+            public IntPtr dwData;
+            public int cbData;
+            [MarshalAs(UnmanagedType.LPStr)]
+            public string lpData;
+        }
+
+        [DllImport("user32", EntryPoint = "SendMessage")]
+        private static extern int SendMessage(
+        int hWnd, // handle to destination window
+        int Msg, // message
+        int wParam, // first message parameter
+        ref COPYDATASTRUCT lParam // second message parameter
+        );
+
+        [DllImport("user32", EntryPoint = "FindWindow")]
+        private static extern int FindWindow(
+            string lpClassName, // pointer to class name
+            string lpWindowName // pointer to window name
+        );
+
+        private const int WM_COPYDATA = 0x004A;
+        private int WINDOW_HANDLE;
+
+        /// <summary>
+        /// 初始化找窗体
+        /// </summary>
+        public void Init()
+        {
+            WINDOW_HANDLE = FindWindow(null, "SISTTSServer");
+        }
+
+        /// <summary>
+        /// 播报文字
+        /// </summary>
+        public void Alarm(string message)
+        {
+            try
+            {
+                if (WINDOW_HANDLE != 0)
+                {
+                    int len = Encoding.GetEncoding("utf-8").GetBytes(message).Length;
+                    COPYDATASTRUCT CD;
+                    CD.dwData = (IntPtr)100;
+                    CD.lpData = message;
+                    CD.cbData = len + 1;   
+                    SendMessage(WINDOW_HANDLE, WM_COPYDATA, 0, ref CD);
+                }
+                else
+                {
+                    WINDOW_HANDLE = FindWindow(null, "SISTTSServer");
+                }
+            }
+            catch
+            {
+            }
+        }
+    }
+}
