@@ -12,7 +12,11 @@ namespace ETWDMS.Constant
         public static readonly String[] ETWModes = new String[] { SIMP_MODE, PROD_MODE };
         public enum ETWMode
         {
-            SIMP_MODE = 0, PROD_MODE = 1, UNKNOWN = 99
+            SIMP_MODE = 0, PROD_MODE = 1, UNKNOWN = 99,
+            /// <summary>
+            /// A simple-mode record (mode byte 0); with torque limits it is a target record.
+            /// </summary>
+            TARGET_MODE = SIMP_MODE
         }
     }
 }

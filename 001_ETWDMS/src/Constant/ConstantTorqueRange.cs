@@ -1,4 +1,4 @@
-using ETWDMS.Entities;
+using ETWParameter = ETWDMS.Entities.ETWParameter;
 
 namespace ETWDMS.Constant
 {

@@ -7,7 +7,7 @@ using ETWDMS.Common;
 using ETWDMS.Entities.ETWCodeBase;
 using ValreRa.Libs.Libs.CRC;
 using ETWDMS.Entities.ETWParameter;
-using ETWDMS.View.Components.SettingViewer;
+using static ETWDMS.View.Components.SettingViewer;
 using ValreRa.Libs.Libs.Common;
 using ValreRa.Libs.Libs.Log;
 using ETWDMS.Configs;

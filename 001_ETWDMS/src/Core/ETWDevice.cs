@@ -9,7 +9,7 @@ using ETWDMS.Configs;
 using ETWDMS.Constant;
 using ETWDMS.Entities.ETWCodeBase;
 using ETWDMS.Entities.ETWParameter;
-using ETWDMS.View.Components.SettingViewer;
+using static ETWDMS.View.Components.SettingViewer;
 using ValreRa.Libs.Libs.Common;
 using ValreRa.Libs.Libs.Communication;
 using ValreRa.Libs.Libs.ConvertTool;
@@ -231,7 +231,7 @@ namespace ETWDMS.Core
                     if (!IsConnected) {
                         throw new Exception("Device disconnected!");
                     }
-                    else if (session.ReplyState != ConstantCommon.ReplyState.NONE) {
+                    else if (session.ReplyState != ConstantCommon.ReplyState.NOT_YET) {
                         break;
                     }
                     else
@@ -240,7 +240,7 @@ namespace ETWDMS.Core
                     }
                 }
                 ///返回代码是否成功回复
-                return session.ReplyState != ConstantCommon.ReplyState.NONE;
+                return session.ReplyState != ConstantCommon.ReplyState.NOT_YET;
             }
             catch (Exception ex)
             {

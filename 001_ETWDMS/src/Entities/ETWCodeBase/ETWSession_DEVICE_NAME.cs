@@ -1,8 +1,7 @@
 using System;
 using System.Text;
-using ValreRa.Libs.Constant;
 using ValreRa.Libs.Libs.Communication;
-using ValreRa.Libs.Libs.Communication.ModbusTool;
+using static ValreRa.Libs.Libs.Communication.ModbusTool;
 using ValreRa.Libs.Libs.ConvertTool;
 using ETWDMS.Constant;
 

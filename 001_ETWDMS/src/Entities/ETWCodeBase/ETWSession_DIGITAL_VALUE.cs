@@ -1,7 +1,6 @@
 using ETWDMS.Constant;
 using ValreRa.Libs.Libs.ConvertTool;
 using System;
-using static ETWDMS.Constant.ConstantDigitalValue;
 
 namespace ETWDMS.Entities.ETWCodeBase {
 #pragma warning disable CS0660 // 類型定義運算子 == 或 != 但不覆寫 Object.Equals(object o)

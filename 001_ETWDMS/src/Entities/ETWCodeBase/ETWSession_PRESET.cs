@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using ValreRa.Libs.Libs.ConvertTool;
 using ValreRa.Libs.Libs.Communication;
-using ValreRa.Libs.Libs.Communication.ModbusTool;
+using static ValreRa.Libs.Libs.Communication.ModbusTool;
 using ETWDMS.Constant;
 using ETWDMS.Entities.ETWParameter;
 

@@ -1,6 +1,6 @@
 using ValreRa.Libs.Libs.ConvertTool;
 using ValreRa.Libs.Libs.Communication;
-using ValreRa.Libs.Libs.Communication.ModbusTool;
+using static ValreRa.Libs.Libs.Communication.ModbusTool;
 using ETWDMS.Constant;
 
 namespace ETWDMS.Entities.ETWCodeBase

@@ -1,5 +1,5 @@
 using ValreRa.Libs.Libs.Communication;
-using ValreRa.Libs.Libs.Communication.ModbusTool;
+using static ValreRa.Libs.Libs.Communication.ModbusTool;
 using ValreRa.Libs.Libs.ConvertTool;
 using ETWDMS.Constant;
 

@@ -1,10 +1,7 @@
 using System;
-using ValreRa.Libs.Constant;
-using ValreRa.Libs.Interface;
 using ValreRa.Libs.Libs.Communication;
-using ValreRa.Libs.Libs.Communication.ModbusTool;
+using static ValreRa.Libs.Libs.Communication.ModbusTool;
 using ValreRa.Libs.Libs.ConvertTool;
-using ValreRa.Libs.Libs.ErrorTool;
 using ETWDMS.Constant;
 
 namespace ETWDMS.Entities.ETWCodeBase

@@ -1,9 +1,8 @@
 using ETWDMS.Common;
 using ETWDMS.Configs;
 using ETWDMS.Constant;
-using ETWDMS.Controller;
 using ETWDMS.Core;
-using ETWDMS.Entities;
+using ETWParameter = ETWDMS.Entities.ETWParameter;
 using ETWDMS.Properties;
 using ValreRa.Libs.Libs.Common;
 using ValreRa.Libs.Libs.Log;
@@ -404,7 +403,7 @@ namespace ETWDMS.View.Components
         /// </summary>
         private void EtwDevice_CodeReplied(object sender, CodeRepliedEventArgs e)
         {
-            if (e.ErrorCode == ConstantETWErrorCode.ErrorCode.NO_ERROR)
+            if (e.ErrorCode == ConstantCommon.ErrorCode.NONE)
             {
                 this.WriteLog(string.Format("Received a reply from <{0}>!",
                     e.CodeName));

@@ -895,6 +895,8 @@ namespace ETWDMS.View.Components
         /// <param name="e"></param>
         private void SettingViewer_Resize(object sender, EventArgs e)
         {
+            // Mono auto-scales inside InitializeComponent, before RdoInit has built the sections.
+            if (settingControls == null) return;
             SettingPanelScroll();
         }
 

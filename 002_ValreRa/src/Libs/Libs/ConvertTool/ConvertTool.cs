@@ -22,7 +22,27 @@ namespace ValreRa.Libs.Libs.ConvertTool
             /// <summary>  
             /// 高2为到低2位
             /// </summary>  
-            High2ToLow2
+            High2ToLow2,
+            /// <summary>
+            /// 高字节在前：IntToBytes(0x1234, HighFront, 2) 为 { 0x12, 0x34 }
+            /// </summary>
+            HighFront,
+            /// <summary>
+            /// 低字节在前：BytesToInt({ 0x34, 0x12 }, LowFront) 为 0x1234
+            /// </summary>
+            LowFront,
+            /// <summary>
+            /// 同HighFront，前两字节为高字节在前的低16位
+            /// </summary>
+            NORMAL_ORDER,
+            /// <summary>
+            /// 同LowFront
+            /// </summary>
+            LITTLE_ENDIAN,
+            /// <summary>
+            /// 大端：BytesToInt({ 0x12, 0x34 }, BigEndian) 为 0x1234
+            /// </summary>
+            BigEndian
         }
         #endregion
         /// <summary>  
@@ -37,6 +57,10 @@ namespace ValreRa.Libs.Libs.ConvertTool
         /// // 高2为到低2位 数组 { 2, 3, 0, 1 } 
         /// </summary>  
         private static readonly int[] H22L2Order = { 2, 3, 0, 1 };
+        /// <summary>  
+        /// 高字节在前 数组 { 1, 0, 3, 2 } 
+        /// </summary>  
+        private static readonly int[] HFOrder = { 1, 0, 3, 2 };
         #region 字节字符串相互转换
         /// <summary>  
         /// byte数组转int  
@@ -68,13 +92,20 @@ namespace ValreRa.Libs.Libs.ConvertTool
                 switch (digitOrder)
                 {
                     case DigitOrder.LowToHigh:
+                    case DigitOrder.BigEndian:
                         order = L2HOrder;
                         break;
                     case DigitOrder.HighToLow:
                         order = H2LOrder;
                         break;
                     case DigitOrder.High2ToLow2:
+                    case DigitOrder.LowFront:
+                    case DigitOrder.LITTLE_ENDIAN:
                         order = H22L2Order;
+                        break;
+                    case DigitOrder.HighFront:
+                    case DigitOrder.NORMAL_ORDER:
+                        order = HFOrder;
                         break;
                     default:
                         order = L2HOrder;
@@ -108,13 +139,20 @@ namespace ValreRa.Libs.Libs.ConvertTool
                 switch (digitOrder)
                 {
                     case DigitOrder.LowToHigh:
+                    case DigitOrder.BigEndian:
                         order = L2HOrder;
                         break;
                     case DigitOrder.HighToLow:
                         order = H2LOrder;
                         break;
                     case DigitOrder.High2ToLow2:
+                    case DigitOrder.LowFront:
+                    case DigitOrder.LITTLE_ENDIAN:
                         order = H22L2Order;
+                        break;
+                    case DigitOrder.HighFront:
+                    case DigitOrder.NORMAL_ORDER:
+                        order = HFOrder;
                         break;
                     default:
                         order = L2HOrder;
