@@ -1,5 +1,6 @@
 using ETWDMS.Constant;
 using System.Configuration;
+using ValreRa.Libs.Libs.IO;
 
 namespace ETWDMS.Configs
 {
@@ -15,7 +16,9 @@ namespace ETWDMS.Configs
             }
             set
             {
-                // Changes only the in-memory settings; nothing here saves them to the config file.
+                // Saved to the program's config file, so the value is kept at the next start, and
+                // set in memory, since Mono does not reload a refreshed section.
+                ConfigTools.SetConfigValue("PresetDirectory", value);
                 ConfigurationManager.AppSettings.Set("PresetDirectory", value);
             }
         }
@@ -28,6 +31,7 @@ namespace ETWDMS.Configs
             }
             set
             {
+                ConfigTools.SetConfigValue("HistoryDirectory", value);
                 ConfigurationManager.AppSettings.Set("HistoryDirectory", value);
             }
         }
@@ -40,6 +44,7 @@ namespace ETWDMS.Configs
             }
             set
             {
+                ConfigTools.SetConfigValue("LogDirectory", value);
                 ConfigurationManager.AppSettings.Set("LogDirectory", value);
             }
         }
@@ -52,6 +57,7 @@ namespace ETWDMS.Configs
             }
             set
             {
+                ConfigTools.SetConfigValue("DocDirectory", value);
                 ConfigurationManager.AppSettings.Set("DocDirectory", value);
             }
         }
@@ -73,6 +79,7 @@ namespace ETWDMS.Configs
             }
             set
             {
+                ConfigTools.SetConfigValue("DataStorageMode", ((int)value).ToString());
                 ConfigurationManager.AppSettings.Set("DataStorageMode", ((int)value).ToString());
             }
         }
@@ -95,6 +102,7 @@ namespace ETWDMS.Configs
             set
             {
                 // Stored as "1" or "0" so the getter's comparison with 1 reads it back.
+                ConfigTools.SetConfigValue("AutoSyncDatetime", value ? "1" : "0");
                 ConfigurationManager.AppSettings.Set("AutoSyncDatetime", value ? "1" : "0");
                 var text = ConfigurationManager.AppSettings["AutoSyncDatetime"].ToString();
             }

@@ -777,6 +777,7 @@ namespace ETWDMS.Core
             {
                 ReverseDisplay = sessionDigitalValue.ReverseDisplay;
                 FullDisplay = sessionDigitalValue.FullDisplay;
+                PasswordEnabled = sessionDigitalValue.PasswordEnabled;
                 AngleEnabled = sessionDigitalValue.AngleEnabled;
                 return true;
             }
@@ -960,10 +961,10 @@ namespace ETWDMS.Core
             ///异常断开触发非法断开连接事件
             queSession.Clear();
             ConnecntionInterrupt?.Invoke(this, new EventArgs());
-            // Called from the watcher thread itself, so this Abort ends the calling thread and
-            // HeartBeatStop after it is not reached.
-            thdConnectionChecking.Abort();
+            // The heartbeat is stopped first: called from the watcher thread itself, this Abort
+            // ends the calling thread, so nothing after it is reached.
             HeartBeatStop();
+            thdConnectionChecking.Abort();
         }
 
         #region 心跳监测
@@ -1138,17 +1139,17 @@ namespace ETWDMS.Core
                             {
                                 ///报文含有错误代码
                                 MessageProcessed?.Invoke(this, new RalEventArgs(Result.FAILED, "Error code recieved!"));
-                                continue;
                             }
                             else
                             {
                                 ///报文接收完整时处理接收到的报文
                                 MessageProcessed?.Invoke(this, new RalEventArgs(Result.SUCCESS, "Full Message received!"));
-                                // Pairing runs on its own thread so the serial callback is not
-                                // held up by CodeReplied listeners.
-                                Thread message_thd = new Thread(new ThreadStart(() => { OnNewMessageReveived(); return; }));
-                                message_thd.Start();
                             }
+                            // Pairing runs on its own thread so the serial callback is not
+                            // held up by CodeReplied listeners; an error reply is paired with
+                            // its own session too.
+                            Thread message_thd = new Thread(new ThreadStart(() => { OnNewMessageReveived(); return; }));
+                            message_thd.Start();
                         }
 
                     }

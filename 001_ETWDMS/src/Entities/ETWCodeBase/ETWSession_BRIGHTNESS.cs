@@ -43,7 +43,7 @@ namespace ETWDMS.Entities.ETWCodeBase {
         public ETWSession_BRIGHTNESS(int brightness) {
             RegAddress = 0x073D;
             DataLength = 2;
-            Name = GetBrightnessName;
+            Name = WriteBrightnessName;
             AskCode = new byte[6];
             AskCode[0] = (byte)DeviceAddress;
             AskCode[1] = 0x06;

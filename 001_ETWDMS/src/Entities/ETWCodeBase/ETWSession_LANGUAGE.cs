@@ -44,7 +44,7 @@ namespace ETWDMS.Entities.ETWCodeBase {
         public ETWSession_LANGUAGE(Language language) {
             RegAddress = 0x0736;
             DataLength = 2;
-            Name = GetLanguageName;
+            Name = WriteLanguageName;
             AskCode = new byte[6];
             AskCode[0] = (byte)DeviceAddress;
             AskCode[1] = 0x06;

@@ -164,8 +164,9 @@ namespace ETWDMS.View.Components
         private bool SimpModeChanged
         {
             // Here "changed" means the on-screen choice differs from the device value. The device
-            // must be set, and its value must be a valid index into the group.
-            get { return !rdoSimpModeGroup[(int)ETWDevice.SimpMode].Checked; }
+            // must be set, and its value must be a valid index into the group. The target offset
+            // is written with the simple mode, so a changed offset counts too.
+            get { return !rdoSimpModeGroup[(int)ETWDevice.SimpMode].Checked || txtTarget.Value != ETWDevice.TargetOffset; }
         }
 
         /// <summary>
@@ -488,8 +489,7 @@ namespace ETWDMS.View.Components
                         if (rdoSimpModeGroup[i].Checked)
                         {
                             ETWDevice.SimpMode = (ConstantSimpMode.SimpMode)i;
-                            // The target offset is sent only together with a change of simple
-                            // mode.
+                            // The target offset is sent together with the simple mode.
                             ETWDevice.TargetOffset = (int)txtTarget.Value;
                             break;
                         }

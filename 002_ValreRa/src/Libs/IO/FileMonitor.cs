@@ -38,6 +38,7 @@ namespace ValreRa.Libs.IO
         /// <param name="ignoreHistory">是否忽略历史记录</param>
         public void StartMonitor(bool ignoreHistory=true)
         {
+            Init();
             fsw.EnableRaisingEvents = true;
         }
 

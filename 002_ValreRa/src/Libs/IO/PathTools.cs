@@ -29,6 +29,11 @@ namespace ValreRa.Libs.IO
                     {
                         nextDir += "\\";
                     }
+                    if (i == 0 && nextDir.Length == 0)
+                    {
+                        //以'/'开头的绝对路径
+                        nextDir = "/";
+                    }
                     preDir = Path.Combine(preDir, nextDir);
                     if (!Directory.Exists(preDir))
                     {

@@ -112,9 +112,7 @@ namespace ValreRa.Libs.Libs.Image
                 byte[] dstTmp = new byte[dstSize];
                 Marshal.Copy(pSrcBits, srcBytes, 0, srcSize);
                 Marshal.Copy(pDstBits, dstBytes, 0, dstSize);
-                // When dispose is false, dstTmp stays all zeros and a black image is returned. The
-                // aligned argument is not used here, because the Stride-based indexing already
-                // handles row padding.
+                // When dispose is false, dstTmp stays all zeros and a black image is returned.
                 if (dispose)
                 {
                     // 彩色图转化成灰度图
@@ -127,10 +125,9 @@ namespace ValreRa.Libs.Libs.Image
                             dstBytes[i * dstData.Stride + j] = gray;
                         }
                     }
-                    // GrayComp indexes with Width = width when aligned is false, while dstBytes
-                    // rows are Stride wide. The two match only when width is a multiple of 4.
+                    // With aligned, GrayComp steps rows by the 4-byte-aligned Stride of dstBytes.
                     GrayComp(width, height, lpos, rpos, graylevel,
-                        false, dstBytes, dstTmp);
+                        aligned, dstBytes, dstTmp);
                 }
                 Marshal.Copy(dstTmp, 0, pDstBits, dstSize);
             }

@@ -19,6 +19,11 @@ namespace ValreRa.Libs.Libs.Log
     {
         #region ==写入Log文件==
         /// <summary>
+        /// Ral Log文件写入锁
+        /// </summary>
+        private static readonly object ralLogLock = new object();
+
+        /// <summary>
         /// 写入Ral Log文件
         /// </summary>
         /// <param name="log">log内容</param>
@@ -57,16 +62,11 @@ namespace ValreRa.Libs.Libs.Log
                 }
 
                 string f = DateTime.Now.ToString("yyyy-MM-dd");
-                // FileMode.Append creates the file on the first write of the day and appends after
-                // that. The stream is closed only on the success path, so an exception after this
-                // point leaves the file handle open.
-                System.IO.FileStream fs = new System.IO.FileStream(System.IO.Path.Combine(pDir, f) + ".log", System.IO.FileMode.Append, System.IO.FileAccess.Write);
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
                 if (autoTime)
                 {
                     // The timestamp is added before encryption, so when aesiv is set the time is
                     // encrypted together with the text.
-                    log = string.Format(string.Format("{0} -- {1}", DateTime.Now.ToString("HH:mm:ss"), log));
+                    log = string.Format("{0} -- {1}", DateTime.Now.ToString("HH:mm:ss"), log);
                 }
                 // An empty or null aesiv writes plain text. Otherwise each line is encrypted
                 // separately, so the file must be read line by line.
@@ -74,9 +74,15 @@ namespace ValreRa.Libs.Libs.Log
                 {
                     log = TextTools.AESEncrypt(log, aesiv);
                 }
-                sw.WriteLine(log);
-                sw.Flush();
-                sw.Close();
+                // FileMode.Append creates the file on the first write of the day and appends after
+                // that. One thread at a time opens the file, and it is closed even when the write fails.
+                lock (ralLogLock)
+                {
+                    using (System.IO.StreamWriter sw = new System.IO.StreamWriter(new System.IO.FileStream(System.IO.Path.Combine(pDir, f) + ".log", System.IO.FileMode.Append, System.IO.FileAccess.Write)))
+                    {
+                        sw.WriteLine(log);
+                    }
+                }
             }
             catch (Exception e)
             {
@@ -100,7 +106,7 @@ namespace ValreRa.Libs.Libs.Log
         /// <summary>
         /// LogLevel对应的分类，配置文件中需要进行配置
         /// </summary>
-        private static readonly string[] CategoryLogLevel = { "Info", "Warning", "Warning", "Critical", "Debug" };
+        private static readonly string[] CategoryLogLevel = { "Info", "Warning", "Error", "Critical", "Debug" };
 
         /*
          Microsoft.Practices.EnterpriseLibrary.Logginng多线程下写入为线程安全
@@ -209,9 +215,7 @@ namespace ValreRa.Libs.Libs.Log
         /// <param name="message"></param>
         public static void WriteDebug(string message)
         {
-            // This passes LogLevel.Info, so debug messages land in the "Info" category and not in
-            // "Debug".
-            WriteLog(message, LogLevel.Info);
+            WriteLog(message, LogLevel.Debug);
         }
 
         #endregion

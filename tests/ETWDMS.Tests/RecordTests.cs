@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using ETWDMS.Configs;
+using ETWDMS.Constant;
+using ETWDMS.Core;
+using ETWDMS.Entities.ETWParameter;
+using Xunit;
+using static ETWDMS.Constant.ConstantETWMode;
+
+namespace ETWDMS.Tests
+{
+    /// <summary>
+    /// Record views, export time and history (issue 5), each in a temp history folder.
+    /// </summary>
+    public class RecordTests : IDisposable
+    {
+        private readonly string historyDirectory = Path.Combine(Path.GetTempPath(), "ETWDMS.Tests-" + Guid.NewGuid().ToString("N"));
+        private readonly ETWDeviceInfo info = new ETWDeviceInfo("W", 123, null);
+
+        public RecordTests()
+        {
+            SetAppSetting("HistoryDirectory", historyDirectory);
+            SetAppSetting("DataStorageMode", "0");
+        }
+
+        public void Dispose()
+        {
+            if (Directory.Exists(historyDirectory)) Directory.Delete(historyDirectory, true);
+        }
+
+        /// <summary>
+        /// Mono hands out a new read-only copy of appSettings on every read, so AppSettings.Set
+        /// throws there; the value is changed in the cached configuration the copies come from.
+        /// </summary>
+        private static void SetAppSetting(string key, string value)
+        {
+            var system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(system);
+            config.AppSettings.Settings[key].Value = value;
+        }
+
+        private static ETWRecord Record(ETWMode mode, int index, DateTime datetime) => new ETWRecord()
+        {
+            Mode = mode, Index = index, Datetime = datetime, TorqueLSL = 10, TorqueUSL = 12.3f, TorqueMeasured = 11.7f,
+            AngleMeasured = 455, Result = ConstantResult.Result.PASS, CalibratedTorqueMeasure = 11.69f
+        };
+
+        private static readonly DateTime T0 = new DateTime(2024, 1, 31, 10, 0, 0);
+
+        [Fact]
+        public void Views_KeepTheChosenModeAndContentInTheChosenOrder()
+        {
+            var collection = new ETWRecordCollection();
+            collection.RecordList.AddRange(new[] { Record(ETWMode.SIMP_MODE, 0, T0.AddMinutes(2)), Record(ETWMode.PROD_MODE, 0, T0.AddMinutes(1)),
+                Record(ETWMode.TARGET_MODE, 1, T0.AddMinutes(3)) });
+            Func<ETWRecordCollection.RecordContentType, ETWRecordCollection.RecordModeType, ETWRecordCollection.RecordOrder, int[]> minutes =
+                (content, mode, order) => collection.GetDataSource(T0.AddMinutes(2), content, mode, order).Select(r => r.Datetime.Minute).ToArray();
+
+            Assert.Equal(new[] { 1, 2, 3 }, minutes(ETWRecordCollection.RecordContentType.All, ETWRecordCollection.RecordModeType.All, ETWRecordCollection.RecordOrder.ASC));
+            Assert.Equal(new[] { 3, 2 }, minutes(ETWRecordCollection.RecordContentType.All, ETWRecordCollection.RecordModeType.Simple, ETWRecordCollection.RecordOrder.DESC));
+            Assert.Equal(new[] { 1 }, minutes(ETWRecordCollection.RecordContentType.All, ETWRecordCollection.RecordModeType.Production, ETWRecordCollection.RecordOrder.DESC));
+            Assert.Equal(new[] { 3 }, minutes(ETWRecordCollection.RecordContentType.New, ETWRecordCollection.RecordModeType.All, ETWRecordCollection.RecordOrder.DESC));
+        }
+
+        [Fact]
+        public void Views_CanBeReadWhileTheDownloadAddsRecords()
+        {
+            var collection = new ETWRecordCollection();
+            var download = new Thread(() =>
+            {
+                for (int i = 0; i < 100000; i++)
+                {
+                    collection.RecordList.Add(Record(ETWMode.SIMP_MODE, i, T0));
+                    if (i % 1000 == 0) Thread.Sleep(1);
+                }
+            });
+            download.Start();
+            while (download.IsAlive)
+            {
+                collection.GetDataSource(DateTime.MinValue, ETWRecordCollection.RecordContentType.New, ETWRecordCollection.RecordModeType.All, ETWRecordCollection.RecordOrder.DESC);
+            }
+            Assert.Equal(100000, collection.GetDataSource(DateTime.MinValue, ETWRecordCollection.RecordContentType.New,
+                ETWRecordCollection.RecordModeType.All, ETWRecordCollection.RecordOrder.DESC).Count);
+        }
+
+        [Fact]
+        public void Export_NewViewShowsOnlyRecordsAfterTheExportTime()
+        {
+            var collection = new ETWRecordCollection();
+            collection.RecordList.AddRange(new[] { Record(ETWMode.SIMP_MODE, 0, T0), Record(ETWMode.PROD_MODE, 0, DateTime.Now.AddMinutes(1)) });
+
+            ETWHistory.SetLastExportTime(info);
+            ETWHistory.LoadHistoryRecords(info);
+
+            var shown = collection.GetDataSource(ETWHistory.LastExportTime, ETWRecordCollection.RecordContentType.New,
+                ETWRecordCollection.RecordModeType.All, ETWRecordCollection.RecordOrder.DESC);
+            Assert.Equal(ETWMode.PROD_MODE, Assert.Single(shown).Mode);
+        }
+
+        [Theory]
+        [InlineData(ConstantCommon.DataStorageMode.File)]
+        [InlineData(ConstantCommon.DataStorageMode.SQLite)]
+        public void History_StoresEachRecordOncePerDevice(ConstantCommon.DataStorageMode mode)
+        {
+            SetAppSetting("DataStorageMode", ((int)mode).ToString());
+            var records = new List<ETWRecord> { Record(ETWMode.SIMP_MODE, 0, T0), Record(ETWMode.PROD_MODE, 0, T0) };
+            ETWHistory.SaveHistoryRecords(records, info);
+            records.Add(Record(ETWMode.PROD_MODE, 1, T0.AddMinutes(1)));
+            ETWHistory.SaveHistoryRecords(records, info);
+            ETWHistory.SetLastExportTime(info);
+
+            Assert.Empty(ETWHistory.LoadHistoryRecords(new ETWDeviceInfo("W", 124, null)));
+            var loaded = ETWHistory.LoadHistoryRecords(info);
+            Assert.Equal(ETWExportHelper.RecordListToString(records, info, false), ETWExportHelper.RecordListToString(loaded, info, false));
+            Assert.Equal(T0.AddMinutes(1), ETWHistory.LastRecordTime);
+            Assert.InRange(ETWHistory.LastExportTime, DateTime.Now.AddSeconds(-5), DateTime.Now);
+        }
+    }
+}

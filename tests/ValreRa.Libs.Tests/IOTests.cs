@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using System.Threading;
+using ValreRa.Libs.IO;
+using Xunit;
+
+namespace ValreRa.Libs.Tests
+{
+    public class IOTests
+    {
+        [Fact]
+        public void FileMonitorReportsNewMatchingFile()
+        {
+            string dir = TestDir.Created();
+            string found = null;
+            ManualResetEventSlim raised = new ManualResetEventSlim();
+            FileMonitor monitor = new FileMonitor { MonitorDirectory = dir, Pattern = ".csv" };
+            monitor.FoundNew += (sender, newFiles) => { found = found ?? newFiles[0]; raised.Set(); };
+            monitor.StartMonitor();
+
+            File.WriteAllText(Path.Combine(dir, "note.txt"), "");
+            File.WriteAllText(Path.Combine(dir, "record.csv"), "1");
+
+            Assert.True(raised.Wait(5000));
+            Assert.Equal(Path.Combine(dir, "record.csv"), found);
+        }
+
+        [Fact]
+        public void PathToolsCreatesFindsNewAndCopies()
+        {
+            string root = TestDir.New();
+            string file = Path.Combine(root, "a", "b", "n.txt");
+            PathTools.CreateDirectory(file);
+            File.WriteAllText(file, "1");
+
+            DateTime last = DateTime.Now.AddMinutes(-1);
+            Assert.Equal(new[] { file }, PathTools.GetNewFiles(root, ref last, "*.txt"));
+
+            PathTools.CopyDirectoryAndFiles(Path.Combine(root, "a"), Path.Combine(root, "copy"));
+            Assert.Equal("1", File.ReadAllText(Path.Combine(root, "copy", "a", "b", "n.txt")));
+        }
+
+        [Fact]
+        public void StreamToolsWriteAndReadFileBytes()
+        {
+            string dir = TestDir.Created();
+            string file = Path.Combine(dir, "a.bin");
+            StreamTools.StreamToFile(new MemoryStream(new byte[] { 1, 2, 255 }), file);
+            Assert.Equal(new byte[] { 1, 2, 255 }, StreamTools.FileToByte(file));
+
+            StreamTools.Bytes2File(new byte[] { 9 }, file);
+            Assert.Equal(new byte[] { 9 }, StreamTools.File2Bytes(file));
+            Assert.Empty(StreamTools.File2Bytes(Path.Combine(dir, "missing.bin")));
+        }
+
+        [Fact]
+        public void TextToolsWriteTextBase64AesAndHex()
+        {
+            string file = Path.Combine(TestDir.New(), "sub", "t.txt");
+            TextTools.WriteTextLine(file, new[] { "扭力", "12.5" });
+            Assert.Equal(new[] { "扭力", "12.5" }, TextTools.ReadTextLines(file));
+
+            Assert.Equal("5L2g5aW9", TextTools.Base64Encrypt("你好"));
+            Assert.Equal("你好", TextTools.Base64Decrypt("5L2g5aW9"));
+            string secret = TextTools.AESEncrypt("扭力 12.5 N·m", "0123456789abcdef");
+            Assert.NotEqual("扭力 12.5 N·m", secret);
+            Assert.Equal("扭力 12.5 N·m", TextTools.AESDecrypt(secret, "0123456789abcdef"));
+
+            Assert.Equal("00AB0F", TextTools.ToHexString(new byte[] { 0x00, 0xAB, 0x0F }));
+            Assert.Equal("abc", TextTools.ReturnCleanASCII("a,\"b\tc"));
+        }
+    }
+}
