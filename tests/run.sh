@@ -8,11 +8,13 @@ for p in tests/*/*.csproj; do
 done
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
 export MONO_IOMAP=all
+# Mono's SerialPort.Open needs the modem-line shim on the stand-in wrench's pseudo-terminal.
+shim=$PWD/stubs/ptyshim/libptyshim.so
 passed=0; failed=0
 for p in tests/*/*.csproj; do
   name=$(basename "$p" .csproj)
   dir=$(dirname "$p")/bin/Debug/net48
-  (cd "$dir" && xvfb-run -a mono "$runner" "$name.dll" -noshadow -xml "$name.xml")
+  (cd "$dir" && LD_PRELOAD=$shim xvfb-run -a mono "$runner" "$name.dll" -noshadow -xml "$name.xml")
   read -r t f s <<<"$(python3 - "$dir/$name.xml" <<'PY'
 import sys, xml.etree.ElementTree as E
 try:

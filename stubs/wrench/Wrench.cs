@@ -1,10 +1,11 @@
 // Stand-in for the electronic torque wrench on its USB serial port, which we cannot have here.
 // It opens a pseudo-terminal, links its other end as the given port (e.g. /dev/ttyUSB0), and
 // answers every request our ETWSession_* classes send (001_ETWDMS/src/Entities/ETWCodeBase), framed
-// and parsed as they build and parse them, from state it keeps: the settings registers, its clock,
-// the presets and their count, a record list per ETW mode (the ETW mode register selects which
-// list a record read returns), model number, name and serial number. Writes change that state,
-// FACTORY_DEFAULT restores the default settings; an unknown or invalid request gets a 4-byte error
+// and parsed as they build and parse them, from state it keeps: the settings registers, the
+// presets and their count, a record list per ETW mode (the ETW mode register selects which list a
+// record read returns), model number, name and serial number. Writes change that state,
+// FACTORY_DEFAULT restores the default settings; no session reads the clock back, so the time it
+// is set to is only shown on standard output. An unknown or invalid request gets a 4-byte error
 // reply (E1 unknown function, E2 unknown register or bad value, CRC_ERR bad CRC).
 // Mono needs stubs/ptyshim/libptyshim.so preloaded to open a pseudo-terminal as a serial port.
 //
@@ -95,9 +96,16 @@ static class Wrench
         tcsetattr(slaveFd, 0 /* TCSANOW */, termios);
         File.Delete(link);
         Syscall.symlink(slave, link);
+        // Stops on SIGTERM or SIGINT, or once the process that started it is gone (such as a
+        // test run that died), taking its link away.
+        int parent = Syscall.getppid();
+        UnixSignal[] signals = { new UnixSignal(Signum.SIGTERM), new UnixSignal(Signum.SIGINT) };
         new Thread(() =>
         {
-            UnixSignal.WaitAny(new[] { new UnixSignal(Signum.SIGTERM), new UnixSignal(Signum.SIGINT) });
+            while (Syscall.getppid() == parent && !signals.Any(s => s.IsSet))
+            {
+                UnixSignal.WaitAny(signals, 500);
+            }
             File.Delete(link);
             Environment.Exit(0);
         }) { IsBackground = true }.Start();

@@ -26,8 +26,7 @@ namespace ETWDMS.Tests
                 var progress = new List<string>();
                 var box = (Control)Field(window.Viewer, "pgbProgress");
                 // Runs after DeviceViewer's own handler, so the box already shows this step.
-                ((View.Components.PresetViewer)Field(window.Viewer, "vwrPreset")).ProgressUpdate +=
-                    (sender, e) => { if (e.Total > 0) progress.Add(box.Controls[0].Text); };
+                window.PresetViewer.ProgressUpdate += (sender, e) => { if (e.Total > 0) progress.Add(box.Controls[0].Text); };
 
                 window.Connect();
 
@@ -47,8 +46,8 @@ namespace ETWDMS.Tests
             using (var window = new MainWindow())
             {
                 window.Connect();
-                window.Ui(() => ((DataGridView)Field(window.PresetViewer, "dgvPresets")).CurrentCell =
-                    ((DataGridView)Field(window.PresetViewer, "dgvPresets")).Rows[1].Cells[0]);
+                var grid = (DataGridView)Field(window.PresetViewer, "dgvPresets");
+                window.Ui(() => grid.CurrentCell = grid.Rows[1].Cells[0]);
                 var frm = window.OpenPreset("btnEditPreset");
                 Func<string, decimal> value = name => window.Ui(() => ((NumericUpDown)Field(frm, name)).Value);
                 Action<string, decimal> set = (name, v) => window.Ui(() => ((NumericUpDown)Field(frm, name)).Value = v);
@@ -63,7 +62,7 @@ namespace ETWDMS.Tests
                 set("txtAngLSL", 95);
                 Assert.Equal(104m, value("txtTorqUSL"));
                 Assert.Equal(100m, value("txtAngUSL"));
-                window.Ui(() => ((Button)Field(frm, "btnOK")).PerformClick());
+                window.PressOK(frm);
 
                 const string edited = "P01 2 CW T&A both 100.0000 104.0000 N.m 95.0 100.0";
                 Assert.Equal(edited, window.Presets()[1]);
@@ -83,7 +82,7 @@ namespace ETWDMS.Tests
                 var frm = window.OpenPreset("btnAddPreset");
 
                 Assert.Equal((decimal)ConstantTorqueRange.H.MinValue, window.Ui(() => ((NumericUpDown)Field(frm, "txtTorqLSL")).Value));
-                window.Ui(() => ((Button)Field(frm, "btnOK")).PerformClick());
+                window.PressOK(frm);
 
                 const string added = "P03 1 CW T only 40.0000 41.6000 N.m 0.0 5.0";
                 Assert.Equal(added, window.Presets().Last());
@@ -105,6 +104,7 @@ namespace ETWDMS.Tests
         {
             private readonly Thread thread;
             private FrmMain form;
+            private IAsyncResult click;
 
             public View.Components.DeviceViewer Viewer => (View.Components.DeviceViewer)Field(form, "vwrDevice");
             public View.Components.PresetViewer PresetViewer => (View.Components.PresetViewer)Field(Viewer, "vwrPreset");
@@ -127,8 +127,9 @@ namespace ETWDMS.Tests
             public void Ui(Action action) => form.Invoke(action);
 
             /// <summary>
-            /// Waits until the device search has picked the stand-in (WrenchFixture's default), connects, answers No to the record
-            /// prompt that ends the loading, and shows the Preset tab.
+            /// Waits until the device search has picked the stand-in (WrenchFixture's default),
+            /// connects, answers No to the record prompt that ends the loading, and shows the
+            /// Preset tab.
             /// </summary>
             public void Connect()
             {
@@ -153,10 +154,19 @@ namespace ETWDMS.Tests
             {
                 var item = (ToolStripItem)Field(PresetViewer, button);
                 Until(() => Ui(() => PresetViewer.Enabled && item.Enabled));
-                form.BeginInvoke((Action)(() => item.PerformClick()));
+                click = form.BeginInvoke((Action)(() => item.PerformClick()));
                 FrmPreset frm = null;
                 Until(() => (frm = OpenForms().OfType<FrmPreset>().FirstOrDefault()) != null && Ui(() => frm.Visible));
                 return frm;
+            }
+
+            /// <summary>
+            /// Presses OK in the dialog and waits until the click that opened it has finished.
+            /// </summary>
+            public void PressOK(FrmPreset frm)
+            {
+                Ui(() => ((Button)Field(frm, "btnOK")).PerformClick());
+                form.EndInvoke(click);
             }
 
             /// <summary>
@@ -191,6 +201,9 @@ namespace ETWDMS.Tests
 
             public void Dispose()
             {
+                // No device search may start now: one still running when the window closes would
+                // call into it.
+                ((System.Timers.Timer)Field(Viewer, "tmrDeviceChecking")).Stop();
                 var device = (ETWDevice)Field(Viewer, "etwDevice");
                 if (device.IsConnected) device.Disconnect();
                 Ui(() => form.Close());

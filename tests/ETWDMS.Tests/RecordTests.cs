@@ -1,26 +1,29 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
-using ETWDMS.Configs;
+using System.Windows.Forms;
 using ETWDMS.Constant;
 using ETWDMS.Core;
 using ETWDMS.Entities.ETWParameter;
+using ETWDMS.View.Components;
 using Xunit;
 using static ETWDMS.Constant.ConstantETWMode;
 
 namespace ETWDMS.Tests
 {
     /// <summary>
-    /// Record views, export time and history (issue 5), each in a temp history folder.
+    /// Record download, views, export time and history (issue 5), each in a temp history folder.
     /// </summary>
     public class RecordTests : IDisposable
     {
         private readonly string historyDirectory = Path.Combine(Path.GetTempPath(), "ETWDMS.Tests-" + Guid.NewGuid().ToString("N"));
         private readonly ETWDeviceInfo info = new ETWDeviceInfo("W", 123, null);
+        private readonly string[] settings = { ConfigurationManager.AppSettings["HistoryDirectory"], ConfigurationManager.AppSettings["DataStorageMode"] };
 
         public RecordTests()
         {
@@ -30,6 +33,8 @@ namespace ETWDMS.Tests
 
         public void Dispose()
         {
+            SetAppSetting("HistoryDirectory", settings[0]);
+            SetAppSetting("DataStorageMode", settings[1]);
             if (Directory.Exists(historyDirectory)) Directory.Delete(historyDirectory, true);
         }
 
@@ -51,6 +56,49 @@ namespace ETWDMS.Tests
         };
 
         private static readonly DateTime T0 = new DateTime(2024, 1, 31, 10, 0, 0);
+
+        [Fact]
+        public void Download_ReadsBothModesOnceAndRestoresTheETWMode()
+        {
+            // seed-a.txt: 5 simple records from 2024-03-11 08:15:02 and 5 production records; ETW mode simple.
+            ETWHistory.SaveHistoryRecords(new List<ETWRecord> { Record(ETWMode.SIMP_MODE, 1, new DateTime(2024, 3, 11, 8, 15, 2)) }, info);
+            using (var wrench = new WrenchFixture())
+            using (var viewer = new RecordViewer())
+            {
+                var handle = viewer.Handle;
+                var device = new ETWDevice { PortName = wrench.PortName, ETW_DeviceInfo = info };
+                viewer.ETWDevice = device;
+                var totals = new ConcurrentQueue<uint>();
+                viewer.ProgressUpdate += (sender, e) => totals.Enqueue(e.Total);
+                device.Conenct();
+                try
+                {
+                    Assert.True(device.GetSettings());
+
+                    viewer.GetRecords(ETWRecordCollection.RecordContentType.New);
+                    for (int waited = 0; (!totals.Contains(0u) || device.InWorking) && waited < 20000; waited += 10)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+
+                    Assert.Equal(new uint[] { 5, 0 }, totals.Distinct());
+                    var grid = (DataGridView)typeof(RecordViewer).GetField("dgvRecords", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(viewer);
+                    Assert.Equal(10, grid.Rows.Count);
+                    Assert.Equal(new[] { "0", "P0005", "2024-03-12 14:21:33", "Prod", "CW", "P01", "2", "0", "80.0000", "100.0000", "104.7000",
+                        "N.m", "30.0", "90.0", "93.0", "Over" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue));
+                    Assert.True(device.GetETWMode());
+                    Assert.Equal(ETWMode.SIMP_MODE, device.ETWMode);
+                    viewer.SaveRecords();
+                }
+                finally
+                {
+                    // Closed before the stand-in goes, or its watcher reports an interruption to the disposed viewer.
+                    device.Disconnect();
+                }
+            }
+            Assert.Equal(10, ETWHistory.LoadHistoryRecords(info).Count);
+        }
 
         [Fact]
         public void Views_KeepTheChosenModeAndContentInTheChosenOrder()

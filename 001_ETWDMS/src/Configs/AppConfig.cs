@@ -16,10 +16,8 @@ namespace ETWDMS.Configs
             }
             set
             {
-                // Saved to the program's config file, so the value is kept at the next start, and
-                // set in memory, since Mono does not reload a refreshed section.
+                // Saved to the program's config file, so the value is kept at the next start.
                 ConfigTools.SetConfigValue("PresetDirectory", value);
-                ConfigurationManager.AppSettings.Set("PresetDirectory", value);
             }
         }
 
@@ -32,7 +30,6 @@ namespace ETWDMS.Configs
             set
             {
                 ConfigTools.SetConfigValue("HistoryDirectory", value);
-                ConfigurationManager.AppSettings.Set("HistoryDirectory", value);
             }
         }
 
@@ -45,7 +42,6 @@ namespace ETWDMS.Configs
             set
             {
                 ConfigTools.SetConfigValue("LogDirectory", value);
-                ConfigurationManager.AppSettings.Set("LogDirectory", value);
             }
         }
 
@@ -58,7 +54,6 @@ namespace ETWDMS.Configs
             set
             {
                 ConfigTools.SetConfigValue("DocDirectory", value);
-                ConfigurationManager.AppSettings.Set("DocDirectory", value);
             }
         }
 
@@ -80,7 +75,6 @@ namespace ETWDMS.Configs
             set
             {
                 ConfigTools.SetConfigValue("DataStorageMode", ((int)value).ToString());
-                ConfigurationManager.AppSettings.Set("DataStorageMode", ((int)value).ToString());
             }
         }
 
@@ -103,7 +97,6 @@ namespace ETWDMS.Configs
             {
                 // Stored as "1" or "0" so the getter's comparison with 1 reads it back.
                 ConfigTools.SetConfigValue("AutoSyncDatetime", value ? "1" : "0");
-                ConfigurationManager.AppSettings.Set("AutoSyncDatetime", value ? "1" : "0");
                 var text = ConfigurationManager.AppSettings["AutoSyncDatetime"].ToString();
             }
         }

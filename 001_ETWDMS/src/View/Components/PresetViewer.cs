@@ -109,7 +109,7 @@ namespace ETWDMS.View.Components
             var preset = this.dgvPresets.CurrentRow?.DataBoundItem as ETWPreset;
             if (preset == null) return;
             FrmPreset frm = new FrmPreset(ETWDevice.ETW_DeviceInfo, ETWDevice.ProdModeUnit, preset);
-            if (frm.ShowDialog() == DialogResult.OK)
+            if (frm.ShowDialog(this) == DialogResult.OK)
             {
                 // FrmPreset builds a new preset on OK and takes its index from the one it was
                 // given.
@@ -128,7 +128,7 @@ namespace ETWDMS.View.Components
         private void AddPreset()
         {
             FrmPreset frm = new FrmPreset(ETWDevice.ETW_DeviceInfo, ETWDevice.ProdModeUnit);
-            if (frm.ShowDialog() == DialogResult.OK)
+            if (frm.ShowDialog(this) == DialogResult.OK)
             {
                 // FrmPreset leaves a new preset at P00, so it is moved to the next free index.
                 var preset = frm.Preset;
