@@ -1,9 +1,11 @@
 #!/usr/bin/env bash
 # Starts two stand-in wrenches (see Wrench.cs) on /dev/ttyUSB0 and /dev/ttyUSB1, then the program
 # under Mono with the modem-line shim preloaded (see stubs/ptyshim), and stops the stand-ins when
-# the program exits. Assumes the build was done (stubs/build.sh and the program); needs DISPLAY.
+# the program exits. Builds the stand-ins and the program first; needs DISPLAY.
 set -e
 root=$(cd "$(dirname "$0")/../.." && pwd)
+bash "$root/stubs/build.sh"
+dotnet build "$root/001_ETWDMS" -nologo -v q
 wrench="$root/stubs/wrench"
 mono "$wrench/bin/wrench.exe" /dev/ttyUSB0 ETW-Alpha 2301001 "$wrench/seed-a.txt" &
 alpha=$!

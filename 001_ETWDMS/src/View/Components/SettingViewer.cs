@@ -729,19 +729,17 @@ namespace ETWDMS.View.Components
         private void rdoGroup_Click(object sender, EventArgs e)
         {
             // Every radio button has AutoCheck off, so exclusivity is enforced here across groups
-            // that share one GroupBox. Returning when already checked avoids clearing and
-            // re-setting the group, which would raise CheckedChanged for each button.
+            // that share one GroupBox. Mono toggles Checked before Click even with AutoCheck off,
+            // so the other buttons are cleared whatever the clicked one shows.
             RadioButton curBtn = sender as RadioButton;
-            if (curBtn.Checked) return;
             foreach (RadioButton[] buttons in rdoGroups)
             {
                 if (buttons.Contains(curBtn))
                 {
                     foreach (RadioButton button in buttons)
                     {
-                        // Each uncheck raises CheckedChanged, so SettingChangedCheck runs once per
-                        // button in the group.
-                        button.Checked = false;
+                        // Only a checked button raises CheckedChanged when it is cleared.
+                        if (button != curBtn) button.Checked = false;
                     }
                     curBtn.Checked = true;
                     break;
