@@ -90,16 +90,22 @@ namespace ETWDMS.Tests
             {
                 var device = Connect(wrench);
                 var heartbeat = new ManualResetEvent(false);
-                int interrupts = 0;
+                int interrupts = 0, disconnects = 0;
                 device.CodeReplied += (sender, e) => { if (e.CodeName == "GetSerialNumber") heartbeat.Set(); };
                 device.ConnecntionInterrupt += (sender, e) => Interlocked.Increment(ref interrupts);
+                device.Disconnected += (sender, e) => Interlocked.Increment(ref disconnects);
 
                 Assert.True(heartbeat.WaitOne(ConstantCommon.HB_INTERVAL + 1500));
+                // The line is lost after the heartbeat has restarted its timer.
+                Thread.Sleep(200);
                 wrench.Dispose();
                 Thread.Sleep(500);
 
                 Assert.False(device.IsConnected);
                 Assert.Equal(1, interrupts);
+                // The heartbeat stops with the lost line instead of reporting it again.
+                Thread.Sleep(ConstantCommon.HB_INTERVAL + 500);
+                Assert.Equal(0, disconnects);
             }
         }
 
@@ -119,6 +125,7 @@ namespace ETWDMS.Tests
                 device.ReverseDisplay = true;
                 device.FullDisplay = false;
                 device.AngleEnabled = true;
+                device.PasswordEnabled = true;
                 device.Brightness = 55;
                 device.AutoOffTime = 30;
                 device.RecordMethod = 5;
@@ -145,6 +152,7 @@ namespace ETWDMS.Tests
                 Assert.True(device.ReverseDisplay);
                 Assert.False(device.FullDisplay);
                 Assert.True(device.AngleEnabled);
+                Assert.True(device.PasswordEnabled);
                 Assert.Equal(55, device.Brightness);
                 Assert.Equal(30, device.AutoOffTime);
                 Assert.Equal(5, device.RecordMethod);
