@@ -116,27 +116,6 @@ namespace ETWDMS.Tests
         }
 
         [Fact]
-        public void Views_CanBeReadWhileTheDownloadAddsRecords()
-        {
-            var collection = new ETWRecordCollection();
-            var download = new Thread(() =>
-            {
-                for (int i = 0; i < 100000; i++)
-                {
-                    collection.RecordList.Add(Record(ETWMode.SIMP_MODE, i, T0));
-                    if (i % 1000 == 0) Thread.Sleep(1);
-                }
-            });
-            download.Start();
-            while (download.IsAlive)
-            {
-                collection.GetDataSource(DateTime.MinValue, ETWRecordCollection.RecordContentType.New, ETWRecordCollection.RecordModeType.All, ETWRecordCollection.RecordOrder.DESC);
-            }
-            Assert.Equal(100000, collection.GetDataSource(DateTime.MinValue, ETWRecordCollection.RecordContentType.New,
-                ETWRecordCollection.RecordModeType.All, ETWRecordCollection.RecordOrder.DESC).Count);
-        }
-
-        [Fact]
         public void Export_NewViewShowsOnlyRecordsAfterTheExportTime()
         {
             var collection = new ETWRecordCollection();

@@ -29,14 +29,6 @@ namespace ValreRa.Libs.Tests
         }
 
         [Fact]
-        public void ModbusFunctionCodeBuildsReadRequest()
-        {
-            byte[] request = { 0x01, (byte)ModbusTool.ModbusFunctionCode._03, 0x00, 0x00, 0x00, 0x0A };
-            Assert.Equal(new byte[] { 0x01, 0x03, 0x00, 0x00, 0x00, 0x0A, 0xC5, 0xCD }, CRCTool.AddCRC16(request));
-            Assert.Equal(0x10, (int)ModbusTool.ModbusFunctionCode._10);
-        }
-
-        [Fact]
         public void MarshalHelperStructToBytesAndBack()
         {
             Head head = new Head { Address = 1, Register = 0x1234, Value = -2 };

@@ -9,11 +9,11 @@ namespace ValreRa.Libs.Tests
         [Fact]
         public void CommandFindsItsReplyAndFileEntryKeepsItsListing()
         {
-            FtpCodeMsg done = new FtpCodeMsg("226", "226", "Transfer complete");
+            FtpCodeMsg done = new FtpCodeMsg("226", "Closing data connection", "Transfer complete");
             FtpCommand retr = new FtpCommand("RETR", "Retrieve", new[] { new FtpCodeMsg("150", "150"), done });
             Assert.Same(done, retr.GetDetailByCode("226"));
             Assert.Null(retr.GetDetailByCode("550"));
-            Assert.Equal("[226]:[226]:(Transfer complete)", done.toString());
+            Assert.Equal("[226]:[Closing data connection]:(Transfer complete)", done.toString());
 
             List<FtpFileInfo> listing = new List<FtpFileInfo> { new FtpFileInfo() };
             FtpFileInfo folder = new FtpFileInfo("log", FtpFileType.Folder, 0, "data/log", FtpRemoteDirOption.Relatively, listing);

@@ -35,6 +35,15 @@ namespace ValreRa.Libs.Tests
 
             DateTime last = DateTime.Now.AddMinutes(-1);
             Assert.Equal(new[] { file }, PathTools.GetNewFiles(root, ref last, "*.txt"));
+            for (int i = 0; i < 8; i++) File.WriteAllText(Path.Combine(root, i + ".txt"), "");
+            string[] listed = Directory.GetFiles(root, "*.txt");
+            // Out of order: the first file listed is the newest.
+            for (int i = 0; i < listed.Length; i++) File.SetLastWriteTime(listed[i], DateTime.Now.AddMinutes(1).AddSeconds(-i));
+            DateTime again = last;
+            Assert.Equal(8, PathTools.GetNewFiles(root, ref last, "*.txt").Length);
+            Assert.Empty(PathTools.GetNewFiles(root, ref last, "*.txt"));
+            Assert.Equal(8, PathTools.GetNewFiles(root, ref again, new[] { "*.txt" }).Length);
+            Assert.Empty(PathTools.GetNewFiles(root, ref again, new[] { "*.txt" }));
 
             PathTools.CopyDirectoryAndFiles(Path.Combine(root, "a"), Path.Combine(root, "copy"));
             Assert.Equal("1", File.ReadAllText(Path.Combine(root, "copy", "a", "b", "n.txt")));
@@ -59,6 +68,8 @@ namespace ValreRa.Libs.Tests
             string file = Path.Combine(TestDir.New(), "sub", "t.txt");
             TextTools.WriteTextLine(file, new[] { "扭力", "12.5" });
             Assert.Equal(new[] { "扭力", "12.5" }, TextTools.ReadTextLines(file));
+            TextTools.WriteText(file, "N");
+            Assert.Equal(new[] { "N" }, TextTools.ReadTextLines(file));
 
             Assert.Equal("5L2g5aW9", TextTools.Base64Encrypt("你好"));
             Assert.Equal("你好", TextTools.Base64Decrypt("5L2g5aW9"));

@@ -129,9 +129,9 @@ namespace ValreRa.FTP
         public FtpCodeMsg GetDetailByCode(string curCode)
         {
             // Find returns the first match in list order, or null when nothing matches. A detail
-            // whose Name is null throws here instead of being skipped.
+            // whose Code is null throws here instead of being skipped.
             return DetailList.Find(curObj =>
-                                    curObj.Name.Equals(curCode));
+                                    curObj.Code.Equals(curCode));
         }
         #endregion
 

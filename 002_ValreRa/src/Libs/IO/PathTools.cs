@@ -73,7 +73,7 @@ namespace ValreRa.Libs.IO
                     if (info.LastWriteTime > lastTime)
                     {
                         result.Add(searchFile);
-                        lastResultTime = info.LastWriteTime;
+                        if (info.LastWriteTime > lastResultTime) lastResultTime = info.LastWriteTime;
                     }
                 }
                 string[] dirs = Directory.GetDirectories(dir, "*", SearchOption.TopDirectoryOnly);
@@ -125,7 +125,7 @@ namespace ValreRa.Libs.IO
                         if (info.LastWriteTime > lastTime)
                         {
                             result.Add(searchFile);
-                            lastResultTime = info.LastWriteTime;
+                            if (info.LastWriteTime > lastResultTime) lastResultTime = info.LastWriteTime;
                         }
                     }
                     string[] dirs = Directory.GetDirectories(dir, "*", SearchOption.TopDirectoryOnly);

@@ -24,7 +24,7 @@ namespace ValreRa.Libs.IO
             try
             {
                 PathTools.CreateDirectory(path);
-                StreamWriter sw = new StreamWriter(new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write));
+                StreamWriter sw = new StreamWriter(new FileStream(path, FileMode.Create, FileAccess.Write));
 
                 foreach (string line in lines)
                 {
