@@ -171,7 +171,6 @@ namespace ETWDMS.Tests
                 device.WriteSettings(SettingChangedFlag.Brightness);
 
                 Assert.True(device.SetToFactoryDefault());
-                Assert.True(device.GetSettings());
                 device.Disconnect();
 
                 Assert.Equal(80, device.Brightness);
@@ -193,16 +192,16 @@ namespace ETWDMS.Tests
         }
 
         /// <summary>
-        /// The request after an error reply still gets its own reply.
+        /// A refused request reports failure, and the request after it still gets its own reply.
         /// </summary>
         [Fact]
-        public void ErrorReply_EndsOnlyItsOwnSession()
+        public void ErrorReply_FailsOnlyItsOwnSession()
         {
             using (var wrench = new WrenchFixture())
             {
                 var device = Connect(wrench);
 
-                Assert.Null(device.GetRecord(999));
+                Assert.Equal(-1, device.WritePresetCount(100));
                 Assert.Equal(3, device.GetPresetCount());
                 device.Disconnect();
             }

@@ -83,6 +83,7 @@ namespace ETWDMS.Tests
 
                 Assert.Equal((decimal)ConstantTorqueRange.H.MinValue, window.Ui(() => ((NumericUpDown)Field(frm, "txtTorqLSL")).Value));
                 window.PressOK(frm);
+                Assert.Equal("P03", window.Ui(() => ((TextBox)Field(frm, "txtIndex")).Text));
 
                 const string added = "P03 1 CW T only 40.0000 41.6000 N.m 0.0 5.0";
                 Assert.Equal(added, window.Presets().Last());

@@ -89,7 +89,6 @@ namespace ETWDMS.Tests
                         "N.m", "30.0", "90.0", "93.0", "Over" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue));
                     Assert.True(device.GetETWMode());
                     Assert.Equal(ETWMode.SIMP_MODE, device.ETWMode);
-                    viewer.SaveRecords();
                 }
                 finally
                 {
@@ -97,6 +96,7 @@ namespace ETWDMS.Tests
                     device.Disconnect();
                 }
             }
+            // Saved when the connection ended.
             Assert.Equal(10, ETWHistory.LoadHistoryRecords(info).Count);
         }
 

@@ -50,7 +50,7 @@ namespace ETWDMS.Tests
         }
 
         [Fact]
-        public void AutoSyncDatetimeIsSavedForTheNextStart()
+        public void AutoSyncDatetimeIsSavedAndReadBackAtOnce()
         {
             bool before = AppConfig.AutoSyncDatetime;
             try
@@ -58,6 +58,9 @@ namespace ETWDMS.Tests
                 AppConfig.AutoSyncDatetime = !before;
                 var saved = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                 Assert.Equal(before ? "0" : "1", saved.AppSettings.Settings["AutoSyncDatetime"].Value);
+                Assert.Equal(!before, AppConfig.AutoSyncDatetime);
+                AppConfig.AutoSyncDatetime = before;
+                Assert.Equal(before, AppConfig.AutoSyncDatetime);
             }
             finally
             {

@@ -85,8 +85,8 @@ namespace ETWDMS.Configs
                 try
                 {
                     // Only "1" counts as on; any other number reads as off, and a missing or bad
-                    // value gives false.
-                    return int.Parse(ConfigurationManager.AppSettings["AutoSyncDatetime"].ToString()) == 1;
+                    // value gives false. The saved file is read, so a change is seen at once.
+                    return int.Parse(ConfigTools.GetConfigValue("AutoSyncDatetime")) == 1;
                 }
                 catch
                 {
@@ -95,9 +95,10 @@ namespace ETWDMS.Configs
             }
             set
             {
-                // Stored as "1" or "0" so the getter's comparison with 1 reads it back.
+                // Stored as "1" or "0" in the config file, where the getter's comparison with 1
+                // reads it back.
                 ConfigTools.SetConfigValue("AutoSyncDatetime", value ? "1" : "0");
-                var text = ConfigurationManager.AppSettings["AutoSyncDatetime"].ToString();
+                var text = ConfigTools.GetConfigValue("AutoSyncDatetime");
             }
         }
     }

@@ -240,7 +240,7 @@ namespace ETWDMS.Core
                     }
                 }
                 ///返回代码是否成功回复
-                return session.ReplyState != ConstantCommon.ReplyState.NOT_YET;
+                return session.ReplyState == ConstantCommon.ReplyState.REPLIED;
             }
             catch (Exception ex)
             {
@@ -611,8 +611,9 @@ namespace ETWDMS.Core
         /// <returns></returns>
         public bool SetToFactoryDefault() {
             bool result = true;
-            // The non-short-circuit & sends SaveSetting even when the factory reset fails.
-            return result & FactoryDefault() & SaveSetting();
+            // The non-short-circuit & sends SaveSetting even when the factory reset fails. After a
+            // successful reset the defaults are read back, which raises SettingLoaded.
+            return result & FactoryDefault() & SaveSetting() && GetSettings();
         }
 
         /// <summary>

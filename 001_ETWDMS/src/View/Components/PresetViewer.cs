@@ -128,11 +128,11 @@ namespace ETWDMS.View.Components
         private void AddPreset()
         {
             FrmPreset frm = new FrmPreset(ETWDevice.ETW_DeviceInfo, ETWDevice.ProdModeUnit);
+            // FrmPreset starts a new preset at P00, so it is given the next free index to show.
+            frm.Preset.Index = this.presetList.Count;
             if (frm.ShowDialog(this) == DialogResult.OK)
             {
-                // FrmPreset leaves a new preset at P00, so it is moved to the next free index.
                 var preset = frm.Preset;
-                preset.Index = this.presetList.Count;
                 if (ETWDevice.WritePreset(preset, preset.Index) && ETWDevice.WritePresetCount(preset.Index + 1) != -1)
                 {
                     this.presetList.Add(preset);

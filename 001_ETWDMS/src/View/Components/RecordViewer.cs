@@ -399,7 +399,9 @@ namespace ETWDMS.View.Components
         private void ETWDevice_ConnectionChanged(object sender, EventArgs e)
         {
             // Connect, disconnect and interrupt all clear the loaded records, so the next
-            // GetRecords call reads the device again.
+            // GetRecords call reads the device again. They are saved to the history first, while
+            // the device info is still the one they came from.
+            this.SaveRecords();
             this.Invoke((MethodInvoker)this.ClearRecords);
         }
 
