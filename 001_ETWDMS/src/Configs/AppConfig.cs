@@ -98,7 +98,6 @@ namespace ETWDMS.Configs
                 // Stored as "1" or "0" in the config file, where the getter's comparison with 1
                 // reads it back.
                 ConfigTools.SetConfigValue("AutoSyncDatetime", value ? "1" : "0");
-                var text = ConfigTools.GetConfigValue("AutoSyncDatetime");
             }
         }
     }
