@@ -50,6 +50,34 @@ namespace ETWDMS.Tests
         }
 
         [Fact]
+        public void AutoClockIsWrittenOnEverySettingsLoad()
+        {
+            bool before = AppConfig.AutoSyncDatetime;
+            using (var wrench = new WrenchFixture())
+            {
+                try
+                {
+                    AppConfig.AutoSyncDatetime = true;
+                    var device = new ETWDevice { PortName = wrench.PortName };
+                    device.Conenct();
+                    var viewer = new SettingViewer { ETWDevice = device };
+                    // What the viewer does on each SettingLoaded, without a window to Invoke on.
+                    var setSettings = typeof(SettingViewer).GetMethod("SetSettings", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                    setSettings.Invoke(viewer, null);
+                    setSettings.Invoke(viewer, null);
+                    device.Disconnect();
+
+                    Assert.True(wrench.WaitForLines("clock ", 2));
+                }
+                finally
+                {
+                    AppConfig.AutoSyncDatetime = before;
+                }
+            }
+        }
+
+        [Fact]
         public void AutoSyncDatetimeIsSavedAndReadBackAtOnce()
         {
             bool before = AppConfig.AutoSyncDatetime;

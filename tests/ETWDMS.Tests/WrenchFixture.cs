@@ -14,6 +14,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Xunit;
 
@@ -68,6 +69,23 @@ namespace ETWDMS.Tests
                 lock (lines)
                 {
                     if (lines.Contains(line)) return true;
+                }
+                Thread.Sleep(20);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Waits until the stand-in has printed this many lines that start with the text; false
+        /// after the timeout.
+        /// </summary>
+        public bool WaitForLines(string start, int count, int timeout = 2000)
+        {
+            for (int waited = 0; waited <= timeout; waited += 20)
+            {
+                lock (lines)
+                {
+                    if (lines.Count(line => line.StartsWith(start)) >= count) return true;
                 }
                 Thread.Sleep(20);
             }

@@ -438,7 +438,9 @@ namespace ETWDMS.View.Components
                 if (ETWDevice.FullDisplay) rdoGroup_Click(rdoFull, new EventArgs());
                 else rdoGroup_Click(rdoSimplified, new EventArgs());
                 // The time-sync choice comes from AppConfig, not the device. Selecting Auto here
-                // also writes the PC clock to the device through rdoGroup_CheckedChanged.
+                // also writes the PC clock to the device through rdoGroup_CheckedChanged; Auto is
+                // cleared first so that every load raises that change, not only the first.
+                rdoAutotime.Checked = false;
                 if (AppConfig.AutoSyncDatetime) rdoGroup_Click(rdoAutotime, new EventArgs());
                 else rdoGroup_Click(rdoManual, new EventArgs());
                 txtAutoOffTime.Value = Math.Max(Math.Min(ETWDevice.AutoOffTime, txtAutoOffTime.Maximum), txtAutoOffTime.Minimum);
