@@ -64,15 +64,7 @@ namespace ETWDMS.Tests
         /// </summary>
         public bool WaitForLine(string line, int timeout = 2000)
         {
-            for (int waited = 0; waited <= timeout; waited += 20)
-            {
-                lock (lines)
-                {
-                    if (lines.Contains(line)) return true;
-                }
-                Thread.Sleep(20);
-            }
-            return false;
+            return WaitUntil(() => lines.Contains(line), timeout);
         }
 
         /// <summary>
@@ -81,11 +73,19 @@ namespace ETWDMS.Tests
         /// </summary>
         public bool WaitForLines(string start, int count, int timeout = 2000)
         {
+            return WaitUntil(() => lines.Count(line => line.StartsWith(start)) >= count, timeout);
+        }
+
+        /// <summary>
+        /// Checks the printed lines every 20 ms until the check holds; false after the timeout.
+        /// </summary>
+        private bool WaitUntil(Func<bool> printed, int timeout)
+        {
             for (int waited = 0; waited <= timeout; waited += 20)
             {
                 lock (lines)
                 {
-                    if (lines.Count(line => line.StartsWith(start)) >= count) return true;
+                    if (printed()) return true;
                 }
                 Thread.Sleep(20);
             }
