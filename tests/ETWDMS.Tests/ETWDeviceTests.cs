@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -204,6 +205,63 @@ namespace ETWDMS.Tests
                 Assert.Equal(-1, device.WritePresetCount(100));
                 Assert.Equal(3, device.GetPresetCount());
                 device.Disconnect();
+            }
+        }
+
+        /// <summary>
+        /// A request that gets no reply, or a reply that fails its CRC, fails alone: the request
+        /// after it still gets its own reply.
+        /// </summary>
+        [Fact]
+        public void MissingOrCorruptReply_LeavesTheNextReplyToItsOwnSession()
+        {
+            using (var wrench = new WrenchFixture())
+            {
+                var device = Connect(wrench);
+
+                Assert.False(device.SendCode(new UnansweredSession()));
+                Assert.Equal(3, device.GetPresetCount());
+                typeof(ETWDevice).GetMethod("ETWMessageProcess", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(device, new object[] { new List<byte> { 2, 4, 2, 9, 0, 0, 0 } });
+                Assert.Equal(3, device.GetPresetCount());
+                device.Disconnect();
+            }
+        }
+
+        /// <summary>
+        /// Addressed to slave 3, which the stand-in (slave 2) never answers.
+        /// </summary>
+        private class UnansweredSession : ETWDMS.Entities.ETWCodeBase.ETWSession
+        {
+            public UnansweredSession()
+            {
+                AskCode = new byte[] { 3, 4, 0x07, 0x37, 0, 1 };
+                ReplyLength = 7;
+            }
+        }
+
+        [Fact]
+        public void ConcurrentRequests_EachGetTheirOwnReply()
+        {
+            using (var wrench = new WrenchFixture())
+            {
+                var device = Connect(wrench);
+                // seed-a.txt: 3 presets, 5 simple and 5 production records.
+                Func<int>[] reads = { device.GetPresetCount, device.GetSImpRecordCount, device.GetProdRecordCount };
+                int[] expected = { 3, 5, 5 };
+                int wrong = 0;
+                var threads = new[] { 0, 1, 2 }.Select(n => new Thread(() =>
+                {
+                    for (int i = 0; i < 30; i++)
+                    {
+                        if (reads[n]() != expected[n]) Interlocked.Increment(ref wrong);
+                    }
+                })).ToList();
+                threads.ForEach(t => t.Start());
+                threads.ForEach(t => t.Join());
+                device.Disconnect();
+
+                Assert.Equal(0, wrong);
             }
         }
 

@@ -58,11 +58,19 @@ namespace ETWDMS.Tests
                 window.Ui(() => ((RadioButton)Field(frm, "rdoUnitLbfIn")).Checked = true);
                 Assert.Equal(80 * 8.85, (double)value("txtTorqLSL"), 4);
                 window.Ui(() => ((RadioButton)Field(frm, "rdoUnitNm")).Checked = true);
+                // An angle LSL at the top of its range pins USL there and pulls LSL below it; checked
+                // after OK, so that a failure leaves no dialog open.
+                decimal[] pinned = null;
+                var thrown = Record.Exception(() => { set("txtAngLSL", 65535); pinned = new[] { "txtAngLSL", "txtAngUSL" }.Select(value).ToArray(); });
+                set("txtAngLSL", 30);
+                set("txtAngUSL", 90);
                 set("txtTorqLSL", 100);
                 set("txtAngLSL", 95);
                 Assert.Equal(104m, value("txtTorqUSL"));
                 Assert.Equal(100m, value("txtAngUSL"));
                 window.PressOK(frm);
+                Assert.Null(thrown);
+                Assert.Equal(new[] { 65530m, 65535m }, pinned);
 
                 const string edited = "P01 2 CW T&A both 100.0000 104.0000 N.m 95.0 100.0";
                 Assert.Equal(edited, window.Presets()[1]);

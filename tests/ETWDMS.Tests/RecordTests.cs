@@ -76,6 +76,8 @@ namespace ETWDMS.Tests
                     Assert.True(device.GetSettings());
 
                     viewer.GetRecords(ETWRecordCollection.RecordContentType.New);
+                    // A second click while the first download runs starts no second one.
+                    viewer.GetRecords(ETWRecordCollection.RecordContentType.New);
                     for (int waited = 0; (!totals.Contains(0u) || device.InWorking) && waited < 20000; waited += 10)
                     {
                         Application.DoEvents();
@@ -98,6 +100,37 @@ namespace ETWDMS.Tests
             }
             // Saved when the connection ended.
             Assert.Equal(10, ETWHistory.LoadHistoryRecords(info).Count);
+        }
+
+        [Fact]
+        public void Download_RestoresTheETWModeWhenAReadFails()
+        {
+            using (var wrench = new WrenchFixture())
+            using (var viewer = new RecordViewer())
+            {
+                var handle = viewer.Handle;
+                var device = new ETWDevice { PortName = wrench.PortName, ETW_DeviceInfo = info };
+                viewer.ETWDevice = device;
+                var reported = new ManualResetEvent(false);
+                viewer.ProgressUpdate += (sender, e) => { if (e.Total > 0) throw new InvalidOperationException("no progress"); };
+                viewer.MessageReport += (sender, e) => reported.Set();
+                device.Conenct();
+                try
+                {
+                    device.ETWMode = ETWMode.PROD_MODE;
+                    Assert.True(device.WriteETWMode());
+
+                    viewer.GetRecords();
+                    Assert.True(reported.WaitOne(10000));
+
+                    Assert.True(device.GetETWMode());
+                    Assert.Equal(ETWMode.PROD_MODE, device.ETWMode);
+                }
+                finally
+                {
+                    device.Disconnect();
+                }
+            }
         }
 
         [Fact]

@@ -63,6 +63,8 @@ namespace ETWDMS.Core
         public int UnrepliedMessageCount => queSession.Count;
         /// 通信请求队列
         private readonly Queue<ETWSession> queSession = new Queue<ETWSession>();
+        /// 配对锁：发送线程、心跳线程和配对线程共用会话队列
+        private readonly object pairingLock = new object();
 
         [Browsable(false)]
         public ETWDeviceInfo ETW_DeviceInfo { get; set; }
@@ -176,13 +178,13 @@ namespace ETWDMS.Core
         public void Disconnect() {
             try
             {
+                // Aborting the watcher before the port closes keeps it from reporting this
+                // intended close as an interrupted connection.
+                thdConnectionChecking?.Abort();
                 if (serialPortDevice != null && serialPortDevice.IsOpen) {
                     serialPortDevice.Close();
                 }
                 HeartBeatStop();
-                // Aborting the watcher here keeps it from reporting this intended close as an
-                // interrupted connection.
-                thdConnectionChecking?.Abort();
                 ///触发断开连接事件
                 Disconnected?.Invoke(this, new EventArgs());
             }
@@ -216,13 +218,17 @@ namespace ETWDMS.Core
                 ///向会话中的报文末尾添加CRC校验值
                 byte[] byteArray = CRCTool.AddCRC16(session.AskCode);
                 // The session is queued before writing, so a reply that arrives at once still
-                // finds its session to pair with.
-                queSession.Enqueue(session);
-                if (serialPortDevice != null && serialPortDevice.IsOpen)
+                // finds its session to pair with. Queueing and writing go together under the
+                // lock, so sessions queued by other threads keep the order of their requests.
+                lock (pairingLock)
                 {
-                    serialPortDevice.WriteData(byteArray);
-                    CodeSent?.Invoke(this, new EventArgs());
-                    WriteLog(string.Format("<{0}> Code Sent. [Sent -> {1}:{2} <- Reply]", session.Name, queSession.Count, serialPortDevice.RecievedMessage.Count));
+                    queSession.Enqueue(session);
+                    if (serialPortDevice != null && serialPortDevice.IsOpen)
+                    {
+                        serialPortDevice.WriteData(byteArray);
+                        CodeSent?.Invoke(this, new EventArgs());
+                        WriteLog(string.Format("<{0}> Code Sent. [Sent -> {1}:{2} <- Reply]", session.Name, queSession.Count, serialPortDevice.RecievedMessage.Count));
+                    }
                 }
                 ///多次检查指令状态
                 for (int i = 0; i < RetryTimes; i++)
@@ -255,13 +261,30 @@ namespace ETWDMS.Core
                 }
                 return false;
             }
+            finally
+            {
+                // A session left without a reply (timed out, or the port was closed) leaves the
+                // queue, so the next reply is paired with its own session, not with this one.
+                lock (pairingLock)
+                {
+                    if (queSession.Contains(session))
+                    {
+                        ETWSession[] pending = queSession.ToArray();
+                        queSession.Clear();
+                        foreach (ETWSession other in pending)
+                        {
+                            if (other != session) queSession.Enqueue(other);
+                        }
+                    }
+                }
+            }
         }
 
         /// <summary>
         /// 重置设备占用参数。
         /// </summary>
         public void ResetETWDevice() {
-            queSession.Clear();
+            lock (pairingLock) queSession.Clear();
             InWorking = false;
             serialPortDevice = null;
         }
@@ -960,7 +983,7 @@ namespace ETWDMS.Core
         /// </summary>
         private void InterruptConnection() {
             ///异常断开触发非法断开连接事件
-            queSession.Clear();
+            lock (pairingLock) queSession.Clear();
             ConnecntionInterrupt?.Invoke(this, new EventArgs());
             // The heartbeat is stopped first: called from the watcher thread itself, this Abort
             // ends the calling thread, so nothing after it is reached.
@@ -1007,7 +1030,12 @@ namespace ETWDMS.Core
             {
                 HeartBeatBreak();
             }
-            HeartBeatReset();
+            // Restarted only while the port is open: a query that was under way when the line was
+            // lost must not start the heartbeat again after InterruptConnection stopped it.
+            if (IsConnected)
+            {
+                HeartBeatReset();
+            }
         }
 
         #endregion
@@ -1051,44 +1079,48 @@ namespace ETWDMS.Core
         private void OnNewMessageReveived()
         {
             // Takes one reply and pairs it with the oldest pending session; if no session is
-            // pending the reply is dropped.
-            if (serialPortDevice != null && serialPortDevice.IsOpen && serialPortDevice.RecievedMessage.Count > 0)
+            // pending the reply is dropped. The lock keeps two pairing threads, and the senders,
+            // from crossing replies and sessions.
+            lock (pairingLock)
             {
-                ///从正式回复报文队列提取报文
-                byte[] message = serialPortDevice.RecievedMessage.Dequeue();
-
-                if (queSession.Count > 0)
+                if (serialPortDevice != null && serialPortDevice.IsOpen && serialPortDevice.RecievedMessage.Count > 0)
                 {
-                    ///配对通信会话
-                    ETWSession session = queSession.Dequeue();
+                    ///从正式回复报文队列提取报文
+                    byte[] message = serialPortDevice.RecievedMessage.Dequeue();
 
-                    WriteLog(string.Format("Message recieved. [Sent -> {0}:{1} <- Reply]", queSession.Count, serialPortDevice.RecievedMessage.Count));
-
-                    ///将报文传递到响应的会话
-                    session.SetReplyMessage(message);
-
-                    ///触发回复事件
-                    ///创建回复事件回调
-                    CodeRepliedEventArgs codeRepliedEvenArgs = new CodeRepliedEventArgs(session.Name, ConstantCommon.ErrorCode.NONE) {
-                        ReplyState = session.ReplyState
-                    };
-                    ///设置错误代码
-                    switch (session.ReplyState)
+                    if (queSession.Count > 0)
                     {
-                        case ConstantCommon.ReplyState.REPLIED:
-                            codeRepliedEvenArgs.ErrorCode = ConstantCommon.ErrorCode.NONE;
-                            break;
-                        case ConstantCommon.ReplyState.ERROR:
-                            // In an error reply, the reply code read big-endian gives the error
-                            // number.
-                            codeRepliedEvenArgs.ErrorCode = (ConstantCommon.ErrorCode)ConvertTool.BytesToInt(session.ReplyCode, ConvertTool.DigitOrder.BigEndian);
-                            break;
-                        default:
-                            break;
-                    }
-                    ///触发代码回复事件
-                    CodeReplied?.Invoke(this, codeRepliedEvenArgs);
+                        ///配对通信会话
+                        ETWSession session = queSession.Dequeue();
 
+                        WriteLog(string.Format("Message recieved. [Sent -> {0}:{1} <- Reply]", queSession.Count, serialPortDevice.RecievedMessage.Count));
+
+                        ///将报文传递到响应的会话
+                        session.SetReplyMessage(message);
+
+                        ///触发回复事件
+                        ///创建回复事件回调
+                        CodeRepliedEventArgs codeRepliedEvenArgs = new CodeRepliedEventArgs(session.Name, ConstantCommon.ErrorCode.NONE) {
+                            ReplyState = session.ReplyState
+                        };
+                        ///设置错误代码
+                        switch (session.ReplyState)
+                        {
+                            case ConstantCommon.ReplyState.REPLIED:
+                                codeRepliedEvenArgs.ErrorCode = ConstantCommon.ErrorCode.NONE;
+                                break;
+                            case ConstantCommon.ReplyState.ERROR:
+                                // In an error reply, the reply code read big-endian gives the error
+                                // number.
+                                codeRepliedEvenArgs.ErrorCode = (ConstantCommon.ErrorCode)ConvertTool.BytesToInt(session.ReplyCode, ConvertTool.DigitOrder.BigEndian);
+                                break;
+                            default:
+                                break;
+                        }
+                        ///触发代码回复事件
+                        CodeReplied?.Invoke(this, codeRepliedEvenArgs);
+
+                    }
                 }
             }
         }
@@ -1125,17 +1157,18 @@ namespace ETWDMS.Core
                         receivedBuffer.CopyTo(0, message, 0, message.Length);
                         receivedBuffer.RemoveRange(0, length);
                         
-                        //将完整报文加入快速扳手接收缓冲区
-                        serialPortDevice.RecievedMessage.Enqueue(message);
-
                         //检查CRC16校验
                         if (!CRCTool.CheckCRC16(message))
                         {
+                            // A frame that fails its check is dropped, not queued: no reply is
+                            // paired with it, and its session times out.
                             MessageProcessed?.Invoke(this, new RalEventArgs(Result.FAILED, "CRC16 checking failed of recieved message!"));
                             continue;
                         }
                         else
                         {
+                            //将完整报文加入快速扳手接收缓冲区
+                            serialPortDevice.RecievedMessage.Enqueue(message);
                             if (containsErrCode)
                             {
                                 ///报文含有错误代码

@@ -28,8 +28,7 @@ namespace ETWDMS.Entities.ETWCodeBase
             this.DataLength = 52;
             this.Name = GetRecordName;
             this.AskCode = new byte[6];
-            // This frame is hardcoded to slave address 2 instead of DeviceAddress.
-            this.AskCode[0] = (byte)2;
+            this.AskCode[0] = (byte)DeviceAddress;
             this.AskCode[1] = 4;
             // The index is added directly to the address, not multiplied by the record size, and
             // the sum must fit in 16 bits.

@@ -45,6 +45,11 @@ namespace ETWDMS.View.Components
         /// </summary>
         private readonly System.Timers.Timer tmrDeviceChecking = new System.Timers.Timer(1000);
 
+        /// <summary>
+        /// 装置检查锁：同一时间只进行一次搜索
+        /// </summary>
+        private readonly object deviceCheckingLock = new object();
+
         #endregion << 字段 >>
 
         /// <summary>
@@ -95,50 +100,56 @@ namespace ETWDMS.View.Components
         {
             Thread thd = new Thread(() =>
             {
-                // Detach the timer handler while this search runs, so ticks that arrive during a
-                // slow port scan cannot start a second scan at the same time.
-                this.tmrDeviceChecking.Elapsed
-                    -= this.TmrDeviceChecking_Elapsed;
-
-                var testDevice = new ETWDevice();
-
-                // This also replaces portNameList. Its order sets the order of the combo entries.
-                this.etwDevices =
-                    testDevice.FindDevices(out this.portNameList);
-                var deviceInfoList = new List<string>();
-                for (int i = 0; i < this.portNameList.Count; i++)
+                // A search started while another one runs (the search button during a timed
+                // search) waits for it, so two scans never open the ports or fill the fields at
+                // once.
+                lock (this.deviceCheckingLock)
                 {
-                    // Entries are added in portNameList order, so combo index i matches port i.
-                    // btnConnect_Click relies on this when it maps SelectedIndex back to a port
-                    // name.
-                    deviceInfoList.Add(this.etwDevices[this.portNameList[i]].ToString());
+                    // Detach the timer handler while this search runs, so ticks that arrive during a
+                    // slow port scan cannot start a second scan at the same time.
+                    this.tmrDeviceChecking.Elapsed
+                        -= this.TmrDeviceChecking_Elapsed;
+
+                    var testDevice = new ETWDevice();
+
+                    // This also replaces portNameList. Its order sets the order of the combo entries.
+                    this.etwDevices =
+                        testDevice.FindDevices(out this.portNameList);
+                    var deviceInfoList = new List<string>();
+                    for (int i = 0; i < this.portNameList.Count; i++)
+                    {
+                        // Entries are added in portNameList order, so combo index i matches port i.
+                        // btnConnect_Click relies on this when it maps SelectedIndex back to a port
+                        // name.
+                        deviceInfoList.Add(this.etwDevices[this.portNameList[i]].ToString());
+                    }
+
+                    // Re-attach only after the scan ends, so timed searching resumes once this one is
+                    // finished.
+                    this.tmrDeviceChecking.Elapsed
+                        += this.TmrDeviceChecking_Elapsed;
+
+                    // The combo box may only be touched on the UI thread, and this code runs on the
+                    // worker thread.
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        // Keeps the current list when it already has entries and the probe device
+                        // reports connected.
+                        if (testDevice != null && testDevice.IsConnected
+                         && this.cboDevice.Items.Count > 0)
+                        {
+                            return;
+                        }
+
+                        this.cboDevice.Items.Clear();
+                        this.cboDevice.Items.AddRange(deviceInfoList.ToArray());
+
+                        if (this.cboDevice.Items.Count > 0)
+                        {
+                            this.cboDevice.SelectedIndex = 0;
+                        }
+                    }));
                 }
-
-                // Re-attach only after the scan ends, so timed searching resumes once this one is
-                // finished.
-                this.tmrDeviceChecking.Elapsed
-                    += this.TmrDeviceChecking_Elapsed;
-
-                // The combo box may only be touched on the UI thread, and this code runs on the
-                // worker thread.
-                this.Invoke(new MethodInvoker(() =>
-                {
-                    // Keeps the current list when it already has entries and the probe device
-                    // reports connected.
-                    if (testDevice != null && testDevice.IsConnected
-                     && this.cboDevice.Items.Count > 0)
-                    {
-                        return;
-                    }
-
-                    this.cboDevice.Items.Clear();
-                    this.cboDevice.Items.AddRange(deviceInfoList.ToArray());
-
-                    if (this.cboDevice.Items.Count > 0)
-                    {
-                        this.cboDevice.SelectedIndex = 0;
-                    }
-                }));
             });
             thd.Start();
         }
@@ -330,7 +341,7 @@ namespace ETWDMS.View.Components
                     case ConstantCommon.OperatingResult.Failed:
                         this.lblOperResult.Image = Resources
                             .bullet_error_24px_526818_easyicon_net;
-                        this.lblOperResult.Text = "Ready";
+                        this.lblOperResult.Text = "Failed";
                         break;
 
                     default:

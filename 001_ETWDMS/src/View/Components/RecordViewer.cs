@@ -52,7 +52,8 @@ namespace ETWDMS.View.Components
                 if (this.btnAll.Checked) mode = ETWRecordCollection.RecordModeType.All;
                 else if (this.btnSimp.Checked) mode = ETWRecordCollection.RecordModeType.Simple;
                 else if (this.btnProd.Checked) mode = ETWRecordCollection.RecordModeType.Production;
-                return this.RecordCollection.GetDataSource(ETWHistory.LastExportTime, this.RecordMode, mode, this.RecordOrder);
+                // The download thread adds to the list under the same lock.
+                lock (this.RecordCollection) return this.RecordCollection.GetDataSource(ETWHistory.LastExportTime, this.RecordMode, mode, this.RecordOrder);
             }
         }
        
@@ -84,14 +85,16 @@ namespace ETWDMS.View.Components
 
 
         /// <summary>
-        /// Runs on a background thread, and InWorking stays set until it finishes. The contentType
-        /// argument is not read here; display content comes from the RecordMode field.
+        /// Runs on a background thread, and InWorking stays set until it finishes; a call made
+        /// while it is set starts nothing. The contentType argument is not read here; display
+        /// content comes from the RecordMode field.
         /// </summary>
         public void GetRecords(ETWRecordCollection.RecordContentType contentType = ETWRecordCollection.RecordContentType.New)
         {
+            if (ETWDevice.InWorking) return;
+            ETWDevice.InWorking = true;
             Thread thdGetrecords = new Thread(() =>
             {
-                ETWDevice.InWorking = true;
                 try
                 {
                     // The device is read only once until ClearRecords resets the flag. Later calls
@@ -106,46 +109,52 @@ namespace ETWDMS.View.Components
                         // counted and read. The user's mode is saved here and restored after both
                         // passes.
                         var tempMode = ETWDevice.ETWMode;
-                        ETWDevice.ETWMode = ConstantETWMode.ETWMode.SIMP_MODE;
-                        ETWDevice.WriteETWMode();
-                        ETWDevice.SaveSetting();
-                        var count = ETWDevice.GetSImpRecordCount();
-                        // A count of -1 means the count could not be read, and that mode is
-                        // skipped. A null record ends the pass early.
-                        if (count != -1)
+                        try
                         {
-                            for (int i = 0; i < count; i++)
+                            ETWDevice.ETWMode = ConstantETWMode.ETWMode.SIMP_MODE;
+                            ETWDevice.WriteETWMode();
+                            ETWDevice.SaveSetting();
+                            var count = ETWDevice.GetSImpRecordCount();
+                            // A count of -1 means the count could not be read, and that mode is
+                            // skipped. A null record ends the pass early.
+                            if (count != -1)
                             {
-                                UpdateProgress(i + 1, count);
-                                var record = ETWDevice.GetRecord(i);
-                                if (record == null) break;
-                                // Only records newer than the last history record are added, so
-                                // entries already loaded from history are not duplicated. For
-                                // example, if the last saved record is 10:00, a 09:59 record on
-                                // the device is skipped.
-                                if (record.Datetime > ETWHistory.LastRecordTime) RecordCollection.RecordList.Add(record);
+                                for (int i = 0; i < count; i++)
+                                {
+                                    UpdateProgress(i + 1, count);
+                                    var record = ETWDevice.GetRecord(i);
+                                    if (record == null) break;
+                                    // Only records newer than the last history record are added, so
+                                    // entries already loaded from history are not duplicated. For
+                                    // example, if the last saved record is 10:00, a 09:59 record on
+                                    // the device is skipped.
+                                    if (record.Datetime > ETWHistory.LastRecordTime) lock (RecordCollection) RecordCollection.RecordList.Add(record);
+                                }
                             }
-                        }
 
-                        ETWDevice.ETWMode = ConstantETWMode.ETWMode.PROD_MODE;
-                        ETWDevice.WriteETWMode();
-                        ETWDevice.SaveSetting();
-                        count = ETWDevice.GetProdRecordCount();
-                        if (count != -1)
-                        {
-                            for (int i = 0; i < count; i++)
+                            ETWDevice.ETWMode = ConstantETWMode.ETWMode.PROD_MODE;
+                            ETWDevice.WriteETWMode();
+                            ETWDevice.SaveSetting();
+                            count = ETWDevice.GetProdRecordCount();
+                            if (count != -1)
                             {
-                                UpdateProgress(i + 1, count);
-                                var record = ETWDevice.GetRecord(i);
-                                if (record == null) break;
-                                if (record.Datetime > ETWHistory.LastRecordTime) RecordCollection.RecordList.Add(record);
+                                for (int i = 0; i < count; i++)
+                                {
+                                    UpdateProgress(i + 1, count);
+                                    var record = ETWDevice.GetRecord(i);
+                                    if (record == null) break;
+                                    if (record.Datetime > ETWHistory.LastRecordTime) lock (RecordCollection) RecordCollection.RecordList.Add(record);
+                                }
                             }
                         }
-                        // If an exception is thrown above, this step is skipped and the device is
-                        // left in the last mode written.
-                        ETWDevice.ETWMode = tempMode;
-                        ETWDevice.WriteETWMode();
-                        ETWDevice.SaveSetting();
+                        finally
+                        {
+                            // Restored even when a read above throws, so the device is not left in
+                            // the last mode written.
+                            ETWDevice.ETWMode = tempMode;
+                            ETWDevice.WriteETWMode();
+                            ETWDevice.SaveSetting();
+                        }
 
                         // Reporting a progress of 0/0 signals that loading has finished.
                         this.UpdateProgress();
@@ -171,7 +180,7 @@ namespace ETWDMS.View.Components
         {
             // Nothing is saved when the list is empty or no device info is known.
             if (RecordCollection.RecordList.Count == 0 || this.ETWDevice.ETW_DeviceInfo == null) return;
-            ETWHistory.SaveHistoryRecords(this.RecordCollection.RecordList, this.ETWDevice.ETW_DeviceInfo);
+            lock (this.RecordCollection) ETWHistory.SaveHistoryRecords(this.RecordCollection.RecordList, this.ETWDevice.ETW_DeviceInfo);
         }
 
         public void ClearRecords()
@@ -179,7 +188,7 @@ namespace ETWDMS.View.Components
             this.recordLoaded = false;
             this.dgvRecords.DataSource = null;
             this.dgvRecords.Rows.Clear();
-            this.RecordCollection.RecordList.Clear();
+            lock (this.RecordCollection) this.RecordCollection.RecordList.Clear();
         }
 
         private void RefreshRecords()

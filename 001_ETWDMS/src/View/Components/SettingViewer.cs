@@ -578,7 +578,11 @@ namespace ETWDMS.View.Components
                     ETWDevice.Disconnect();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                // The settings may be only partly applied, so the user is told.
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
 
         }
 

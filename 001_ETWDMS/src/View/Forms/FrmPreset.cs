@@ -347,10 +347,19 @@ namespace ETWDMS.View.Forms
         private void txtAngle_ValueChanged(object sender, EventArgs e)
         {
             // The angle USL always stays above LSL. It is pushed up by A_USL_AUTO_RISE, which here
-            // is in degrees because the spinner is not scaled.
+            // is in degrees because the spinner is not scaled. Where that would pass the top of the
+            // range, USL is pinned to Maximum and LSL is pulled down below it, as for the torque.
             if (txtAngLSL.Value >= txtAngUSL.Value)
             {
-                txtAngUSL.Value = txtAngLSL.Value + ConstantCommon.A_USL_AUTO_RISE;
+                if (txtAngLSL.Value + ConstantCommon.A_USL_AUTO_RISE <= txtAngUSL.Maximum)
+                {
+                    txtAngUSL.Value = txtAngLSL.Value + ConstantCommon.A_USL_AUTO_RISE;
+                }
+                else
+                {
+                    txtAngUSL.Value = txtAngUSL.Maximum;
+                    txtAngLSL.Value = txtAngUSL.Maximum - ConstantCommon.A_USL_AUTO_RISE;
+                }
             }
         }
 
