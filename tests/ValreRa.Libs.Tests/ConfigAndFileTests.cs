@@ -55,6 +55,7 @@ namespace ValreRa.Libs.Tests
                 Assert.True(ExcelHelper.SaveAsCSV("keys.xls", csv));
                 Console.SetIn(new StringReader("Z9"));
                 Assert.False(ExcelHelper.SaveAsCSV("keys.xls", csv));
+                Assert.NotEmpty(File.ReadAllBytes(csv));
             }
             finally
             {

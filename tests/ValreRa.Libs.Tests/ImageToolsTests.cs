@@ -20,16 +20,19 @@ namespace ValreRa.Libs.Tests
         public void GrayEqualisationMosaicAndColourReduction()
         {
             // 6 pixels wide: the grey rows are padded to 8 bytes. An even grey at graylevel gets gain 1.
-            Bitmap gray = ImageTools.RGB2Gray(Filled(6, 3, Color.FromArgb(100, 30, 30)), 0, 5, 100, true, true);
-            for (int y = 0; y < 3; y++)
-                for (int x = 0; x < 6; x++)
-                    Assert.Equal(100, gray.GetPixel(x, y).R);
+            foreach (bool aligned in new[] { true, false })
+            {
+                Bitmap gray = ImageTools.RGB2Gray(Filled(6, 3, Color.FromArgb(100, 30, 30)), 0, 5, 100, aligned, true);
+                for (int y = 0; y < 3; y++)
+                    for (int x = 0; x < 6; x++)
+                        Assert.Equal(100, gray.GetPixel(x, y).R);
+            }
 
             Bitmap levels = Filled(2, 1, Color.FromArgb(100, 100, 100));
             levels.SetPixel(1, 0, Color.FromArgb(200, 200, 200));
             Bitmap equalised = ImageTools.Equalization(levels);
-            Assert.Equal(50, equalised.GetPixel(0, 0).R);
-            Assert.Equal(200, equalised.GetPixel(1, 0).R);
+            Assert.Equal(128, equalised.GetPixel(0, 0).R);
+            Assert.Equal(255, equalised.GetPixel(1, 0).R);
 
             Bitmap mosaic = Filled(3, 2, Color.Black);
             mosaic.SetPixel(1, 0, Color.White);

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using ValreRa.Libs.Libs.DB;
 using Xunit;
 
@@ -26,6 +27,8 @@ namespace ValreRa.Libs.Tests
             IList<Tool> tools = Reflecter.DataTableToList<Tool>(table);
             Assert.Equal(new[] { "A", "B" }, new[] { tools[0].Name, tools[1].Name });
             Assert.Equal(2, Reflecter.DataRowToEntity<Tool>(table.Rows[1]).Id);
+            DataTable optional = Reflecter.ListToDataTable(new List<ToolRow> { new ToolRow { Id = 3 }, new ToolRow() });
+            Assert.Equal(new int?[] { 3, null }, Reflecter.DataTableToList<ToolRow>(optional).Select(r => r.Id));
 
             DataTable rows = new DataTable();
             rows.Columns.Add("id", typeof(long));

@@ -11,8 +11,7 @@ namespace ValreRa.Libs.Tests
     internal static class TestDir
     {
         /// <summary>
-        /// A new, not yet created folder under the temp folder (no '.' in it: PathTools takes a
-        /// segment with '.' for a file name).
+        /// A new, not yet created folder under the temp folder.
         /// </summary>
         public static string New()
         {

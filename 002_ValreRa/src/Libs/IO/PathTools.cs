@@ -20,9 +20,9 @@ namespace ValreRa.Libs.IO
                 for (int i = 0; i < split.Length; i++)
                 {
                     nextDir = split[i];
-                    if (nextDir.Contains("."))
+                    if (nextDir.Contains(".") && i == split.Length - 1)
                     {
-                        //表示是文件，而不是目录
+                        //最后一段带'.'表示是文件，而不是目录
                         return;
                     }
                     if (nextDir.Contains(":"))
@@ -43,6 +43,7 @@ namespace ValreRa.Libs.IO
             }
             catch
             {
+                throw;
             }
         }
 
@@ -79,11 +80,8 @@ namespace ValreRa.Libs.IO
                 string[] dirs = Directory.GetDirectories(dir, "*", SearchOption.TopDirectoryOnly);
                 foreach (string d in dirs)
                 {
-                    DirectoryInfo info = new DirectoryInfo(d);
-                    if (info.LastWriteTime > lastTime)
-                    {
-                        dirList.Add(d);
-                    }
+                    //目录的写入时间只随直接子项变化，更深层的新文件不会更新它，所以每个子目录都要查找
+                    dirList.Add(d);
                 }
             }
             string[] resultArray = new string[result.Count];
@@ -122,7 +120,7 @@ namespace ValreRa.Libs.IO
                     {
                         FileInfo info = new FileInfo(searchFile);
                         //测试发现文件目录的创建时间和写入时间都是不靠谱的- - 太神奇了
-                        if (info.LastWriteTime > lastTime)
+                        if (info.LastWriteTime > lastTime && !result.Contains(searchFile))
                         {
                             result.Add(searchFile);
                             if (info.LastWriteTime > lastResultTime) lastResultTime = info.LastWriteTime;
@@ -131,13 +129,10 @@ namespace ValreRa.Libs.IO
                     string[] dirs = Directory.GetDirectories(dir, "*", SearchOption.TopDirectoryOnly);
                     foreach (string d in dirs)
                     {
-                        DirectoryInfo info = new DirectoryInfo(d);
-                        if (info.LastWriteTime > lastTime)
+                        //目录的写入时间只随直接子项变化，更深层的新文件不会更新它，所以每个子目录都要查找
+                        if (!dirList.Contains(d))
                         {
-                            if (!dirList.Contains(d))
-                            {
-                                dirList.Add(d);
-                            }
+                            dirList.Add(d);
                         }
                     }
                 }
@@ -180,13 +175,8 @@ namespace ValreRa.Libs.IO
                 {
                     continue;
                 }
-                DirectoryInfo info = new DirectoryInfo(d);
-                DateTime dt = info.LastWriteTime;
-                dt = new DateTime(dt.Year, dt.Month, dt.Day, dt.Hour, dt.Minute, dt.Second);
-                if (dt > lastTime)
-                {
-                    sb.Append(GetNewFileNames(d, lastTime, searchPattern, includeModified));
-                }
+                //目录的写入时间只随直接子项变化，更深层的新文件不会更新它，所以每个子目录都要查找
+                sb.Append(GetNewFileNames(d, lastTime, searchPattern, includeModified));
             }
 
             return sb.ToString();

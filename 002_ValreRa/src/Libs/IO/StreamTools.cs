@@ -12,15 +12,17 @@ namespace ValreRa.Libs.IO
         {
             try
             {
-                FileStream fs = new FileStream(desPath, FileMode.Create);
-
-                stream.WriteTo(fs);
-                fs.Flush();
-                fs.Close();
+                using (FileStream fs = new FileStream(desPath, FileMode.Create))
+                {
+                    stream.WriteTo(fs);
+                    fs.Flush();
+                    fs.Close();
+                }
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
         }
 

@@ -24,18 +24,20 @@ namespace ValreRa.Libs.IO
             try
             {
                 PathTools.CreateDirectory(path);
-                StreamWriter sw = new StreamWriter(new FileStream(path, FileMode.Create, FileAccess.Write));
-
-                foreach (string line in lines)
+                using (StreamWriter sw = new StreamWriter(new FileStream(path, FileMode.Create, FileAccess.Write)))
                 {
-                    sw.WriteLine(line);
+                    foreach (string line in lines)
+                    {
+                        sw.WriteLine(line);
+                    }
+                    sw.Flush();
+                    sw.Close();
                 }
-                sw.Flush();
-                sw.Close();
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
         }
 
@@ -47,7 +49,7 @@ namespace ValreRa.Libs.IO
             FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Read);
             StreamReader sr = new StreamReader(fs);
 
-            string[] lines = sr.ReadToEnd().Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] lines = sr.ReadToEnd().Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
             List<string> result = new List<string>();
             foreach (string s in lines)
             {
@@ -119,7 +121,8 @@ namespace ValreRa.Libs.IO
             }
             catch
             {
-                return str;
+                //失败时抛出，不把原文当作密文返回
+                throw;
             }
         }
 
@@ -150,7 +153,8 @@ namespace ValreRa.Libs.IO
             }
             catch
             {
-                return str;
+                //失败时抛出，不把原文当作解密结果返回
+                throw;
             }
         }
 
@@ -176,7 +180,7 @@ namespace ValreRa.Libs.IO
         public static string[] ReadTextLines(string path)
         {
             string fileContent = ReadText(path);
-            return fileContent.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            return fileContent.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         static char[] hexDigits = { '0', '1', '2', '3', '4', '5', '6', '7', '8',

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Diagnostics;
+using System.ComponentModel;
 
 namespace ValreRa.Libs.ProcessObject
 {
@@ -63,7 +64,17 @@ namespace ValreRa.Libs.ProcessObject
             Process[] processes = Process.GetProcessesByName(ProcName);
             foreach (Process proc in processes)
             {
-                if (ExePath == proc.MainModule.FileName)
+                string fileName;
+                try
+                {
+                    fileName = proc.MainModule.FileName;
+                }
+                catch (Win32Exception)
+                {
+                    //读不到模块信息(无权限或位数不同)的同名进程不是要找的进程
+                    continue;
+                }
+                if (string.Equals(ExePath, fileName, StringComparison.OrdinalIgnoreCase))
                 {
                     return true;
                 }
@@ -80,7 +91,17 @@ namespace ValreRa.Libs.ProcessObject
             Process[] processes = Process.GetProcessesByName(ProcName);
             foreach (Process proc in processes)
             {
-                if (ExePath == proc.MainModule.FileName)
+                string fileName;
+                try
+                {
+                    fileName = proc.MainModule.FileName;
+                }
+                catch (Win32Exception)
+                {
+                    //读不到模块信息(无权限或位数不同)的同名进程不是要找的进程
+                    continue;
+                }
+                if (string.Equals(ExePath, fileName, StringComparison.OrdinalIgnoreCase))
                 {
                     proc.Kill();
                     proc.Close();

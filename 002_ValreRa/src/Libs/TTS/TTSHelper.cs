@@ -49,7 +49,8 @@ namespace ValreRa.Libs.TTS
             {
                 if (WINDOW_HANDLE != 0)
                 {
-                    int len = Encoding.GetEncoding("utf-8").GetBytes(message).Length;
+                    // lpData is marshalled as ANSI, the encoding Encoding.Default stands for
+                    int len = Encoding.Default.GetBytes(message).Length;
                     COPYDATASTRUCT CD;
                     CD.dwData = (IntPtr)100;
                     CD.lpData = message;
@@ -59,6 +60,7 @@ namespace ValreRa.Libs.TTS
                 else
                 {
                     WINDOW_HANDLE = FindWindow(null, "SISTTSServer");
+                    if (WINDOW_HANDLE != 0) Alarm(message);
                 }
             }
             catch

@@ -165,9 +165,12 @@ namespace ValreRa.Libs.Libs.ConvertTool
                     int index = order[i];
                     src[index] = (byte)((value >> i * 8) & 0xFF);
                 }
-                // Only the first desByteCount bytes are kept, so 2 with LowToHigh returns {0x12,
-                // 0x34}. A count above 4 throws inside the try, and an all-zero array is returned.
-                Buffer.BlockCopy(src, 0, des, 0, desByteCount);
+                // desByteCount bytes are kept, those holding the value's low-order bytes: the last
+                // ones when the lowest byte lies in the back half (LowToHigh, High2ToLow2 and the
+                // orders sharing their arrays), else the first. So 2 with LowToHigh turns 0x1234
+                // into {0x12, 0x34}, which BytesToInt reads back as 0x1234. A count above 4 throws
+                // inside the try, and an all-zero array is returned.
+                Buffer.BlockCopy(src, order[0] >= 2 ? src.Length - desByteCount : 0, des, 0, desByteCount);
             }
             catch
             {

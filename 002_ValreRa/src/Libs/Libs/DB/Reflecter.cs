@@ -71,14 +71,15 @@ namespace ValreRa.Libs.Libs.DB
 
                     // Columns are created only while filling the first non-null item, and later
                     // rows reuse them. If every item is null, the table has neither columns nor
-                    // rows.
+                    // rows. A DataSet takes no Nullable<> column, so an int? property gets an int
+                    // column, and a null value is stored as DBNull.
                     if (flag)
                     {
-                        column = new DataColumn(name, pi.PropertyType);
+                        column = new DataColumn(name, Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType);
                         dt.Columns.Add(column);
                     }
 
-                    dataRow[name] = pi.GetValue(t, null);
+                    dataRow[name] = pi.GetValue(t, null) ?? DBNull.Value;
                 }
 
                 if (flag) { flag = false; }

@@ -20,10 +20,10 @@ namespace ValreRa.Libs.Libs.IO
         //操作对象
         Application excelApp = new Microsoft.Office.Interop.Excel.Application();
         /// <summary>
-        /// Both interop objects are created when the ExcelFile is constructed, before Open runs, so
-        /// Excel is started even if opening the file later fails.
+        /// Excel is started when the ExcelFile is constructed, before Open runs, so it is started
+        /// even if opening the file later fails. The workbook is the one Open returns.
         /// </summary>
-        Workbook wb = new Workbook();
+        Workbook wb;
         /// <summary>
         /// 打开一个Excel文件
         /// </summary>

@@ -17,7 +17,7 @@ namespace ValreRa.Libs.Libs.IO
         {
             #region
             // Only csvPath is read; xslPath is never opened. The file is read with code page 936,
-            // FileShare.None locks it, and it is closed only on the success path.
+            // FileShare.None locks it, and it is closed on every path.
             StreamReader sr = new StreamReader(new FileStream(csvPath, FileMode.Open, FileAccess.Read, FileShare.None), Encoding.GetEncoding(936));
             try
             {
@@ -41,12 +41,15 @@ namespace ValreRa.Libs.Libs.IO
                         break;
                     }
                 }
-                sr.Close();
                 return true;
             }
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                sr.Close();
             }
 
             #endregion

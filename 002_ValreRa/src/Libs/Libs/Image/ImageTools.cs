@@ -42,7 +42,7 @@ namespace ValreRa.Libs.Libs.Image
                 // index 255.
                 lumPro[i] = lumPro[i] + lumPro[i - 1];
             }
-            //直方图均衡化 当前灰度值和归一化的灰度级相乘
+            //直方图均衡化 累计概率和最大灰度级255相乘
             for (int i = 0; i < imgWidth; i++)
             {
                 for (int j = 0; j < imgHeight; j++)
@@ -56,9 +56,9 @@ namespace ValreRa.Libs.Libs.Image
                     }
                     else
                     {
-                        // The new value is cdf(r) * r and not cdf(r) * 255, so output never
-                        // exceeds the input level. For example, r = 200 with cdf 0.5 gives 100.
-                        lightPixel = System.Convert.ToInt16(lumPro[System.Convert.ToInt16(curPixel.R)] * System.Convert.ToInt16(curPixel.R));
+                        // The new value is cdf(r) * 255, which spreads the levels over the whole
+                        // range. For example, r = 200 with cdf 0.5 gives 128.
+                        lightPixel = System.Convert.ToInt16(lumPro[System.Convert.ToInt16(curPixel.R)] * 255);
                     }
                     curPixel = Color.FromArgb(lightPixel, lightPixel, lightPixel);
                     //BITMap写 下来
@@ -125,9 +125,10 @@ namespace ValreRa.Libs.Libs.Image
                             dstBytes[i * dstData.Stride + j] = gray;
                         }
                     }
-                    // With aligned, GrayComp steps rows by the 4-byte-aligned Stride of dstBytes.
+                    // dstBytes rows are Stride wide, so GrayComp steps rows by the 4-byte-aligned
+                    // Stride whatever aligned says.
                     GrayComp(width, height, lpos, rpos, graylevel,
-                        aligned, dstBytes, dstTmp);
+                        true, dstBytes, dstTmp);
                 }
                 Marshal.Copy(dstTmp, 0, pDstBits, dstSize);
             }
@@ -135,9 +136,12 @@ namespace ValreRa.Libs.Libs.Image
             {
                 throw ex;
             }
-            // Both bitmaps stay locked if an exception is rethrown above.
-            srcBitmap.UnlockBits(srcData);
-            dstBitmap.UnlockBits(dstData);
+            finally
+            {
+                // Both bitmaps are unlocked even if an exception is rethrown above.
+                srcBitmap.UnlockBits(srcData);
+                dstBitmap.UnlockBits(dstData);
+            }
             return dstBitmap;
         }
 
