@@ -20,9 +20,9 @@ namespace ETWDMS.Core
         /// <summary>
         /// Returns a new list of the records to show: New keeps the records after lastExportTime,
         /// Simple and Production keep that mode, All both, None nothing; sorted by date and time.
-        /// The download thread adds to RecordList while the UI thread reads it, so the list is read
-        /// by index up to the count taken first rather than enumerated, and a slot not filled yet
-        /// is skipped.
+        /// The download thread adds to RecordList while the UI thread reads it; RecordViewer holds
+        /// this collection's lock for both. The list is read by index up to the count taken first,
+        /// and a null slot is skipped.
         /// </summary>
         public List<ETWRecord> GetDataSource(DateTime lastExportTime, RecordContentType content, RecordModeType mode, RecordOrder order)
         {

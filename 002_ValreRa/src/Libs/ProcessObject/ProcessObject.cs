@@ -55,6 +55,21 @@ namespace ValreRa.Libs.ProcessObject
             }
         }
 
+        /// <summary>
+        /// 同名进程是否由ExePath启动；读不到模块信息(无权限或位数不同)的进程不是要找的进程
+        /// </summary>
+        private bool IsExePath(Process proc)
+        {
+            try
+            {
+                return string.Equals(ExePath, proc.MainModule.FileName, StringComparison.OrdinalIgnoreCase);
+            }
+            catch (Win32Exception)
+            {
+                return false;
+            }
+        }
+
         public Boolean ProcessExists()
         {
             if (string.IsNullOrEmpty(ProcName) || string.IsNullOrEmpty(ExePath))
@@ -64,17 +79,7 @@ namespace ValreRa.Libs.ProcessObject
             Process[] processes = Process.GetProcessesByName(ProcName);
             foreach (Process proc in processes)
             {
-                string fileName;
-                try
-                {
-                    fileName = proc.MainModule.FileName;
-                }
-                catch (Win32Exception)
-                {
-                    //读不到模块信息(无权限或位数不同)的同名进程不是要找的进程
-                    continue;
-                }
-                if (string.Equals(ExePath, fileName, StringComparison.OrdinalIgnoreCase))
+                if (IsExePath(proc))
                 {
                     return true;
                 }
@@ -91,17 +96,7 @@ namespace ValreRa.Libs.ProcessObject
             Process[] processes = Process.GetProcessesByName(ProcName);
             foreach (Process proc in processes)
             {
-                string fileName;
-                try
-                {
-                    fileName = proc.MainModule.FileName;
-                }
-                catch (Win32Exception)
-                {
-                    //读不到模块信息(无权限或位数不同)的同名进程不是要找的进程
-                    continue;
-                }
-                if (string.Equals(ExePath, fileName, StringComparison.OrdinalIgnoreCase))
+                if (IsExePath(proc))
                 {
                     proc.Kill();
                     proc.Close();
