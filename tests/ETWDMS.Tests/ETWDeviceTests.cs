@@ -20,7 +20,7 @@ namespace ETWDMS.Tests
         private static ETWDevice Connect(WrenchFixture wrench)
         {
             var device = new ETWDevice { PortName = wrench.PortName };
-            device.Conenct();
+            device.Connect();
             return device;
         }
 
@@ -93,7 +93,7 @@ namespace ETWDMS.Tests
                 var heartbeat = new ManualResetEvent(false);
                 int interrupts = 0, disconnects = 0;
                 device.CodeReplied += (sender, e) => { if (e.CodeName == "GetSerialNumber") heartbeat.Set(); };
-                device.ConnecntionInterrupt += (sender, e) => Interlocked.Increment(ref interrupts);
+                device.ConnectionInterrupt += (sender, e) => Interlocked.Increment(ref interrupts);
                 device.Disconnected += (sender, e) => Interlocked.Increment(ref disconnects);
 
                 Assert.True(heartbeat.WaitOne(ConstantCommon.HB_INTERVAL + 1500));
@@ -247,7 +247,7 @@ namespace ETWDMS.Tests
             {
                 var device = Connect(wrench);
                 // seed-a.txt: 3 presets, 5 simple and 5 production records.
-                Func<int>[] reads = { device.GetPresetCount, device.GetSImpRecordCount, device.GetProdRecordCount };
+                Func<int>[] reads = { device.GetPresetCount, device.GetSimpRecordCount, device.GetProdRecordCount };
                 int[] expected = { 3, 5, 5 };
                 int wrong = 0;
                 var threads = new[] { 0, 1, 2 }.Select(n => new Thread(() =>

@@ -70,7 +70,7 @@ namespace ETWDMS.Tests
                 viewer.ETWDevice = device;
                 var totals = new ConcurrentQueue<uint>();
                 viewer.ProgressUpdate += (sender, e) => totals.Enqueue(e.Total);
-                device.Conenct();
+                device.Connect();
                 try
                 {
                     Assert.True(device.GetSettings());
@@ -114,7 +114,7 @@ namespace ETWDMS.Tests
                 var reported = new ManualResetEvent(false);
                 viewer.ProgressUpdate += (sender, e) => { if (e.Total > 0) throw new InvalidOperationException("no progress"); };
                 viewer.MessageReport += (sender, e) => reported.Set();
-                device.Conenct();
+                device.Connect();
                 try
                 {
                     device.ETWMode = ETWMode.PROD_MODE;

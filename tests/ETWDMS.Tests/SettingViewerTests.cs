@@ -59,7 +59,7 @@ namespace ETWDMS.Tests
                 {
                     AppConfig.AutoSyncDatetime = true;
                     var device = new ETWDevice { PortName = wrench.PortName };
-                    device.Conenct();
+                    device.Connect();
                     var viewer = new SettingViewer { ETWDevice = device };
                     // What the viewer does on each SettingLoaded, without a window to Invoke on.
                     var setSettings = typeof(SettingViewer).GetMethod("SetSettings", BindingFlags.Instance | BindingFlags.NonPublic);

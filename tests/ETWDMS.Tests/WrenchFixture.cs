@@ -5,7 +5,7 @@
 //   using (var wrench = new WrenchFixture("ETW-Test", 1234, "seed-a.txt"))  // seed: a file in stubs/wrench or a full path
 //   {
 //       var device = new ETWDevice { PortName = wrench.PortName };
-//       device.Conenct(); ... device.Disconnect();
+//       device.Connect(); ... device.Disconnect();
 //       Assert.True(wrench.WaitForLine("clock 2024-05-06 07:08:09"));     // a line the stand-in printed
 //   }
 // or as IClassFixture<WrenchFixture> (name "ETW-Test", serial 1234, seed-a.txt).

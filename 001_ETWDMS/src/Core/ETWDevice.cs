@@ -115,7 +115,7 @@ namespace ETWDMS.Core
         /// 连接断开事件。
         public event EventHandler Disconnected;
         /// 非法连接终止事件
-        public event EventHandler ConnecntionInterrupt;
+        public event EventHandler ConnectionInterrupt;
         /// 发送代码成功事件
         public event EventHandler CodeSent;
 
@@ -145,7 +145,7 @@ namespace ETWDMS.Core
         /// <summary>
         /// 建立连接。
         /// </summary>
-        public void Conenct() {
+        public void Connect() {
             // Clears any leftover queue and device so replies from an earlier connection cannot be
             // paired with new sessions.
             ResetETWDevice();
@@ -193,7 +193,7 @@ namespace ETWDMS.Core
                 throw ex;
             }
             finally {
-                // Runs even when closing throws, so the next Conenct always starts from an empty
+                // Runs even when closing throws, so the next Connect always starts from an empty
                 // queue.
                 ResetETWDevice();
             }
@@ -311,7 +311,7 @@ namespace ETWDMS.Core
                 try
                 {
                     ///尝试建立连接
-                    Conenct();
+                    Connect();
 
                     /// 尝试获取型号
                     ETWSession_MODEL_NUM sessionModelNum = new ETWSession_MODEL_NUM();
@@ -479,7 +479,7 @@ namespace ETWDMS.Core
         /// 读取簡單模式記录数
         /// </summary>
         /// <returns></returns>
-        public int GetSImpRecordCount()
+        public int GetSimpRecordCount()
         {
             ETWSession_RECORD_COUNT sessionRecordCount = new ETWSession_RECORD_COUNT(ETWMode.SIMP_MODE);
             if (SendCode(sessionRecordCount))
@@ -830,10 +830,10 @@ namespace ETWDMS.Core
         private bool GetBrightness()
         {
             ///获取LCD亮度设定
-            ETWSession_BRIGHTNESS sessionBrigtness = new ETWSession_BRIGHTNESS();
-            if (SendCode(sessionBrigtness))
+            ETWSession_BRIGHTNESS sessionBrightness = new ETWSession_BRIGHTNESS();
+            if (SendCode(sessionBrightness))
             {
-                Brightness = sessionBrigtness.Brightness;
+                Brightness = sessionBrightness.Brightness;
                 return true;
             }
             else
@@ -850,8 +850,8 @@ namespace ETWDMS.Core
         private bool WriteBrightness()
         {
             ///已连接特使设备时写入設定
-            ETWSession_BRIGHTNESS sessionBrigtness = new ETWSession_BRIGHTNESS(Brightness);
-            return SendCode(sessionBrigtness);
+            ETWSession_BRIGHTNESS sessionBrightness = new ETWSession_BRIGHTNESS(Brightness);
+            return SendCode(sessionBrightness);
         }
 
         /// <summary>
@@ -984,7 +984,7 @@ namespace ETWDMS.Core
         private void InterruptConnection() {
             ///异常断开触发非法断开连接事件
             lock (pairingLock) queSession.Clear();
-            ConnecntionInterrupt?.Invoke(this, new EventArgs());
+            ConnectionInterrupt?.Invoke(this, new EventArgs());
             // The heartbeat is stopped first: called from the watcher thread itself, this Abort
             // ends the calling thread, so nothing after it is reached.
             HeartBeatStop();
@@ -1076,7 +1076,7 @@ namespace ETWDMS.Core
         /// <summary>
         /// 快速扳手新消息到达处理方式。
         /// </summary>
-        private void OnNewMessageReveived()
+        private void OnNewMessageReceived()
         {
             // Takes one reply and pairs it with the oldest pending session; if no session is
             // pending the reply is dropped. The lock keeps two pairing threads, and the senders,
@@ -1100,25 +1100,25 @@ namespace ETWDMS.Core
 
                         ///触发回复事件
                         ///创建回复事件回调
-                        CodeRepliedEventArgs codeRepliedEvenArgs = new CodeRepliedEventArgs(session.Name, ConstantCommon.ErrorCode.NONE) {
+                        CodeRepliedEventArgs codeRepliedEventArgs = new CodeRepliedEventArgs(session.Name, ConstantCommon.ErrorCode.NONE) {
                             ReplyState = session.ReplyState
                         };
                         ///设置错误代码
                         switch (session.ReplyState)
                         {
                             case ConstantCommon.ReplyState.REPLIED:
-                                codeRepliedEvenArgs.ErrorCode = ConstantCommon.ErrorCode.NONE;
+                                codeRepliedEventArgs.ErrorCode = ConstantCommon.ErrorCode.NONE;
                                 break;
                             case ConstantCommon.ReplyState.ERROR:
                                 // In an error reply, the reply code read big-endian gives the error
                                 // number.
-                                codeRepliedEvenArgs.ErrorCode = (ConstantCommon.ErrorCode)ConvertTool.BytesToInt(session.ReplyCode, ConvertTool.DigitOrder.BigEndian);
+                                codeRepliedEventArgs.ErrorCode = (ConstantCommon.ErrorCode)ConvertTool.BytesToInt(session.ReplyCode, ConvertTool.DigitOrder.BigEndian);
                                 break;
                             default:
                                 break;
                         }
                         ///触发代码回复事件
-                        CodeReplied?.Invoke(this, codeRepliedEvenArgs);
+                        CodeReplied?.Invoke(this, codeRepliedEventArgs);
 
                     }
                 }
@@ -1182,7 +1182,7 @@ namespace ETWDMS.Core
                             // Pairing runs on its own thread so the serial callback is not
                             // held up by CodeReplied listeners; an error reply is paired with
                             // its own session too.
-                            Thread message_thd = new Thread(new ThreadStart(() => { OnNewMessageReveived(); return; }));
+                            Thread message_thd = new Thread(new ThreadStart(() => { OnNewMessageReceived(); return; }));
                             message_thd.Start();
                         }
 

@@ -19,7 +19,7 @@ namespace ETWDMS.Entities.ETWCodeBase
         private static readonly string[] BrandLogos = { ConstantBrandLogo.JALBERO, ConstantBrandLogo.MIMEVEX, ConstantBrandLogo.RALNOVEX, ConstantBrandLogo.HUSKY };
         private static readonly string[] Connections = { ConstantConnection.CABLE, ConstantConnection.WIRELESS };
         private static readonly string[] Functions = { ConstantFunction.T_A_PSET, ConstantFunction.QUALIFY, ConstantFunction.T_ONLY, ConstantFunction.T_A };
-        private static readonly string[] Factories = { ConstantFctory.ATSD, ConstantFctory.SATA, ConstantFctory.JACBOS, ConstantFctory.VENDOR };
+        private static readonly string[] Factories = { ConstantFactory.ATSD, ConstantFactory.SATA, ConstantFactory.JACBOS, ConstantFactory.VENDOR };
         private static readonly string[] FWVersions = { ConstantFWVersion.V1_1, ConstantFWVersion.V1_2 };
         private static readonly string[] HeadChoices = { ConstantHeadChoice.FIXED, ConstantHeadChoice.CHANGABLE };
         private static readonly Dictionary<char, ETWTorqueRange> TorqueRanges = new Dictionary<char, ETWTorqueRange>

@@ -36,7 +36,7 @@ namespace ETWDMS.View.Components
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.btnHelp = new System.Windows.Forms.ToolStripButton();
             this.tabViewer = new System.Windows.Forms.TabControl();
-            this.tpReocrd = new System.Windows.Forms.TabPage();
+            this.tpRecord = new System.Windows.Forms.TabPage();
             this.vwrRecord = new ETWDMS.View.Components.RecordViewer();
             this.etwDevice = new ETWDMS.Core.ETWDevice(this.components);
             this.pgbProgress = new ValreRa.Libs.Controls.ProgressBox();
@@ -51,7 +51,7 @@ namespace ETWDMS.View.Components
             this.stpStatus.SuspendLayout();
             this.stpTool.SuspendLayout();
             this.tabViewer.SuspendLayout();
-            this.tpReocrd.SuspendLayout();
+            this.tpRecord.SuspendLayout();
             this.tpPreset.SuspendLayout();
             this.tpSetting.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbLogo)).BeginInit();
@@ -157,7 +157,7 @@ namespace ETWDMS.View.Components
             // 
             // tabViewer
             // 
-            this.tabViewer.Controls.Add(this.tpReocrd);
+            this.tabViewer.Controls.Add(this.tpRecord);
             this.tabViewer.Controls.Add(this.tpPreset);
             this.tabViewer.Controls.Add(this.tpSetting);
             this.tabViewer.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -169,18 +169,18 @@ namespace ETWDMS.View.Components
             this.tabViewer.Size = new System.Drawing.Size(1366, 700);
             this.tabViewer.TabIndex = 4;
             // 
-            // tpReocrd
+            // tpRecord
             // 
-            this.tpReocrd.Controls.Add(this.vwrRecord);
-            this.tpReocrd.Controls.Add(this.pgbProgress);
-            this.tpReocrd.ImageIndex = 1;
-            this.tpReocrd.Location = new System.Drawing.Point(4, 30);
-            this.tpReocrd.Name = "tpReocrd";
-            this.tpReocrd.Padding = new System.Windows.Forms.Padding(3);
-            this.tpReocrd.Size = new System.Drawing.Size(1358, 666);
-            this.tpReocrd.TabIndex = 1;
-            this.tpReocrd.Text = "Record";
-            this.tpReocrd.UseVisualStyleBackColor = true;
+            this.tpRecord.Controls.Add(this.vwrRecord);
+            this.tpRecord.Controls.Add(this.pgbProgress);
+            this.tpRecord.ImageIndex = 1;
+            this.tpRecord.Location = new System.Drawing.Point(4, 30);
+            this.tpRecord.Name = "tpRecord";
+            this.tpRecord.Padding = new System.Windows.Forms.Padding(3);
+            this.tpRecord.Size = new System.Drawing.Size(1358, 666);
+            this.tpRecord.TabIndex = 1;
+            this.tpRecord.Text = "Record";
+            this.tpRecord.UseVisualStyleBackColor = true;
             // 
             // vwrRecord
             // 
@@ -221,7 +221,7 @@ namespace ETWDMS.View.Components
             this.etwDevice.CodeReplied += new ETWDMS.Core.ETWDevice.CodeRepliedHandler(this.EtwDevice_CodeReplied);
             this.etwDevice.Connected += new System.EventHandler(this.EtwDevice_Connected);
             this.etwDevice.Disconnected += new System.EventHandler(this.EtwDevice_Disconnected);
-            this.etwDevice.ConnecntionInterrupt += new System.EventHandler(this.EtwDevice_ConnecntionInterrupt);
+            this.etwDevice.ConnectionInterrupt += new System.EventHandler(this.EtwDevice_ConnectionInterrupt);
             // 
             // pgbProgress
             // 
@@ -338,7 +338,7 @@ namespace ETWDMS.View.Components
             this.stpTool.ResumeLayout(false);
             this.stpTool.PerformLayout();
             this.tabViewer.ResumeLayout(false);
-            this.tpReocrd.ResumeLayout(false);
+            this.tpRecord.ResumeLayout(false);
             this.tpPreset.ResumeLayout(false);
             this.tpSetting.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pbLogo)).EndInit();
@@ -356,7 +356,7 @@ namespace ETWDMS.View.Components
         private System.Windows.Forms.ToolStripLabel lblDevice;
         private System.Windows.Forms.ToolStripComboBox cboDevice;
         private System.Windows.Forms.TabControl tabViewer;
-        private System.Windows.Forms.TabPage tpReocrd;
+        private System.Windows.Forms.TabPage tpRecord;
         private ValreRa.Libs.Controls.ToolStripControls.ToolStripFlagButton btnConnect;
         private System.Windows.Forms.ImageList ImgsTabPage;
         private System.Windows.Forms.ToolStripButton btnDeviceSearch;

@@ -159,7 +159,7 @@ namespace ETWDMS.View.Components
         /// </summary>
         /// <param name="portName">串口</param>
         /// <param name="baudRate">波特率</param>
-        private void DeviceConenct(string portName, int baudRate)
+        private void DeviceConnect(string portName, int baudRate)
         {
             this.etwDevice.PortName = portName;
             this.etwDevice.BaudRate = baudRate;
@@ -169,7 +169,7 @@ namespace ETWDMS.View.Components
 
             try
             {
-                this.etwDevice.Conenct();
+                this.etwDevice.Connect();
                 this.WriteLog(string.Format("<{0}> is opened!", portName));
             }
             catch (Exception ex)
@@ -429,7 +429,7 @@ namespace ETWDMS.View.Components
         /// <summary>
         /// 装置连接异常中断
         /// </summary>
-        private void EtwDevice_ConnecntionInterrupt(object sender, EventArgs e)
+        private void EtwDevice_ConnectionInterrupt(object sender, EventArgs e)
         {
             this.ConnectionException();
         }
@@ -475,7 +475,7 @@ namespace ETWDMS.View.Components
                 tabViewer.SelectedIndex = 0;
                 // The port is taken by combo index, which only works while the combo order matches
                 // portNameList.
-                this.DeviceConenct(this.portNameList[this.cboDevice.SelectedIndex],
+                this.DeviceConnect(this.portNameList[this.cboDevice.SelectedIndex],
                     ConstantCommon.DEF_BAUD_RATE);
                 this.lblDevice.Image = Resources
                     .accept_32px_526679_easyicon_net;

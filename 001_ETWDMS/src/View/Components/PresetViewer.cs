@@ -28,7 +28,7 @@ namespace ETWDMS.View.Components
                 {
                     ETWDevice.Connected += this.ETWDevice_ConnectionChanged;
                     ETWDevice.Disconnected += this.ETWDevice_ConnectionChanged;
-                    ETWDevice.ConnecntionInterrupt += this.ETWDevice_ConnectionChanged;
+                    ETWDevice.ConnectionInterrupt += this.ETWDevice_ConnectionChanged;
                 }
             }
         }

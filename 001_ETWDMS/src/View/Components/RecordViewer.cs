@@ -30,7 +30,7 @@ namespace ETWDMS.View.Components
                 {
                     ETWDevice.Connected += this.ETWDevice_ConnectionChanged;
                     ETWDevice.Disconnected += this.ETWDevice_ConnectionChanged;
-                    ETWDevice.ConnecntionInterrupt += this.ETWDevice_ConnectionChanged;
+                    ETWDevice.ConnectionInterrupt += this.ETWDevice_ConnectionChanged;
                 }
             }
         }
@@ -114,7 +114,7 @@ namespace ETWDMS.View.Components
                             ETWDevice.ETWMode = ConstantETWMode.ETWMode.SIMP_MODE;
                             ETWDevice.WriteETWMode();
                             ETWDevice.SaveSetting();
-                            var count = ETWDevice.GetSImpRecordCount();
+                            var count = ETWDevice.GetSimpRecordCount();
                             // A count of -1 means the count could not be read, and that mode is
                             // skipped. A null record ends the pass early.
                             if (count != -1)

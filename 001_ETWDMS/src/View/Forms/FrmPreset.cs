@@ -15,8 +15,8 @@ namespace ETWDMS.View.Forms
 
         ETWDeviceInfo etwDeviceInfo;
         private TorqueUnit prodUnit;
-        private decimal originTouqLSL_NM;
-        private decimal originTouqUSL_NM;
+        private decimal originTorqLSL_NM;
+        private decimal originTorqUSL_NM;
 
         #endregion 區域變數
 
@@ -119,8 +119,8 @@ namespace ETWDMS.View.Forms
 
             // Holds the limits in newton-metres so every unit switch converts from the same base
             // and not from an already-rounded display value.
-            originTouqLSL_NM = Convert.ToDecimal(Preset.TorqueLSL);
-            originTouqUSL_NM = Convert.ToDecimal(Preset.TorqueUSL);
+            originTorqLSL_NM = Convert.ToDecimal(Preset.TorqueLSL);
+            originTorqUSL_NM = Convert.ToDecimal(Preset.TorqueUSL);
 
             // Newton-metres are the storage unit, so N_M keeps the identity function.
             Func<double, double> convertMethod = new Func<double, double>((nm) => { return nm; });
@@ -181,8 +181,8 @@ namespace ETWDMS.View.Forms
                 convertMethod = ConvertTorqueUnit.KgfM2Nm;
             }
 
-            originTouqLSL_NM = Convert.ToDecimal(convertMethod(Convert.ToDouble(txtTorqLSL.Value)));
-            originTouqUSL_NM = Convert.ToDecimal(convertMethod(Convert.ToDouble(txtTorqUSL.Value)));
+            originTorqLSL_NM = Convert.ToDecimal(convertMethod(Convert.ToDouble(txtTorqLSL.Value)));
+            originTorqUSL_NM = Convert.ToDecimal(convertMethod(Convert.ToDouble(txtTorqUSL.Value)));
         }
 
         private void ModeChanged()
@@ -244,10 +244,10 @@ namespace ETWDMS.View.Forms
             // Converts the stored newton-metre value into the shown unit and clamps it into the
             // tool's range. Setting Value outside Minimum..Maximum would throw
             // ArgumentOutOfRangeException.
-            txtTorqLSL.Value = Math.Max(Math.Min(Convert.ToDecimal(convertMethod(Convert.ToDouble(originTouqLSL_NM))), txtTorqLSL.Maximum), txtTorqLSL.Minimum);
+            txtTorqLSL.Value = Math.Max(Math.Min(Convert.ToDecimal(convertMethod(Convert.ToDouble(originTorqLSL_NM))), txtTorqLSL.Maximum), txtTorqLSL.Minimum);
             // Clamped against txtTorqLSL's bounds, which equal txtTorqUSL's bounds because both
             // are set from the same range just above.
-            txtTorqUSL.Value = Math.Max(Math.Min(Convert.ToDecimal(convertMethod(Convert.ToDouble(originTouqUSL_NM))), txtTorqLSL.Maximum), txtTorqLSL.Minimum);
+            txtTorqUSL.Value = Math.Max(Math.Min(Convert.ToDecimal(convertMethod(Convert.ToDouble(originTorqUSL_NM))), txtTorqLSL.Maximum), txtTorqLSL.Minimum);
 
             txtTorqLSL.ValueChanged += txtTorque_ValueChanged;
             txtTorqUSL.ValueChanged += txtTorque_ValueChanged;
@@ -282,8 +282,8 @@ namespace ETWDMS.View.Forms
 
             if (rdoTorque.Checked || rdoTorqAng.Checked)
             {
-                Preset.TorqueLSL = Convert.ToSingle(originTouqLSL_NM);
-                Preset.TorqueUSL = Convert.ToSingle(originTouqUSL_NM);
+                Preset.TorqueLSL = Convert.ToSingle(originTorqLSL_NM);
+                Preset.TorqueUSL = Convert.ToSingle(originTorqUSL_NM);
             }
             else
             {

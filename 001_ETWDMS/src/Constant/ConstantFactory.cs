@@ -2,7 +2,7 @@ using System;
 
 namespace ETWDMS.Constant
 {
-    public class ConstantFctory
+    public class ConstantFactory
     {
         /// <summary>
         /// Factory labels shown as plain strings; no enum pairs with them.
