@@ -45,10 +45,10 @@ namespace ETWDMS.Entities.ETWCodeBase
             byte[] bytesRegAddress = ConvertTool.IntToBytes(this.RegAddress, ConvertTool.DigitOrder.HighFront, 2);
             this.AskCode[2] = bytesRegAddress[0];
             this.AskCode[3] = bytesRegAddress[1];
-            byte[] bytesDirection = ConvertTool.IntToBytes((int)etwMode, 
+            byte[] bytesMode = ConvertTool.IntToBytes((int)etwMode, 
                 ConvertTool.DigitOrder.HighFront, 2);
-            this.AskCode[4] = bytesDirection[0];
-            this.AskCode[5] = bytesDirection[1];
+            this.AskCode[4] = bytesMode[0];
+            this.AskCode[5] = bytesMode[1];
             this.ReplyLength = 3 + this.DataLength + 2;
         }
 

@@ -52,10 +52,10 @@ namespace ETWDMS.Entities.ETWCodeBase {
                 ConvertTool.DigitOrder.NORMAL_ORDER);
             AskCode[2] = address[0];
             AskCode[3] = address[1];
-            byte[] _lang = ConvertTool.IntToBytes((int)language,
+            byte[] lang = ConvertTool.IntToBytes((int)language,
                 ConvertTool.DigitOrder.NORMAL_ORDER);
-            AskCode[4] = _lang[0];
-            AskCode[5] = _lang[1];
+            AskCode[4] = lang[0];
+            AskCode[5] = lang[1];
             ReplyLength = 3 + DataLength + 2;
         }
 

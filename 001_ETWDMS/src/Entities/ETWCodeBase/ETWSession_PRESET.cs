@@ -66,31 +66,31 @@ namespace ETWDMS.Entities.ETWCodeBase
             // Packed word: bits 15-14 hold the mode, bit 13 the direction, and bits 12-0 the job
             // count. For example, mode 1, direction 1 and 5 jobs give 0x6005. A job count above
             // 0x1FFF spills into the direction and mode bits.
-            byte[] jitMode = ConvertTool.IntToBytes(
+            byte[] packedWord = ConvertTool.IntToBytes(
                 ((int)preset.Mode << 14) | ((int)preset.Direction << 13) | (preset.NumOfJobs), 
                 ConvertTool.DigitOrder.HighFront, 2);
-            this.AskCode[6] = jitMode[0];
-            this.AskCode[7] = jitMode[1];
-            byte[] angularDomain = ConvertTool.IntToBytes((int)preset.AngleLSL, 
+            this.AskCode[6] = packedWord[0];
+            this.AskCode[7] = packedWord[1];
+            byte[] angleLSL = ConvertTool.IntToBytes((int)preset.AngleLSL, 
                 ConvertTool.DigitOrder.HighFront, 2);
-            this.AskCode[8] = angularDomain[0];
-            this.AskCode[9] = angularDomain[1];
-            byte[] angularRange = ConvertTool.IntToBytes((int)preset.AngleUSL, 
+            this.AskCode[8] = angleLSL[0];
+            this.AskCode[9] = angleLSL[1];
+            byte[] angleUSL = ConvertTool.IntToBytes((int)preset.AngleUSL, 
                 ConvertTool.DigitOrder.HighFront, 2);
-            this.AskCode[10] = angularRange[0];
-            this.AskCode[11] = angularRange[1];
+            this.AskCode[10] = angleUSL[0];
+            this.AskCode[11] = angleUSL[1];
             // Torques are written as little-endian floats at data offset 8; bytes 12 and 13 (data
             // offset 6-7) stay zero.
-            byte[] torqueRange0 = BitConverter.GetBytes(Convert.ToSingle(preset.TorqueLSL));
-            this.AskCode[14] = torqueRange0[0];
-            this.AskCode[15] = torqueRange0[1];
-            this.AskCode[16] = torqueRange0[2];
-            this.AskCode[17] = torqueRange0[3];
-            byte[] torqueRange1 = BitConverter.GetBytes(Convert.ToSingle(preset.TorqueUSL));
-            this.AskCode[18] = torqueRange1[0];
-            this.AskCode[19] = torqueRange1[1];
-            this.AskCode[20] = torqueRange1[2];
-            this.AskCode[21] = torqueRange1[3];
+            byte[] torqueLSL = BitConverter.GetBytes(Convert.ToSingle(preset.TorqueLSL));
+            this.AskCode[14] = torqueLSL[0];
+            this.AskCode[15] = torqueLSL[1];
+            this.AskCode[16] = torqueLSL[2];
+            this.AskCode[17] = torqueLSL[3];
+            byte[] torqueUSL = BitConverter.GetBytes(Convert.ToSingle(preset.TorqueUSL));
+            this.AskCode[18] = torqueUSL[0];
+            this.AskCode[19] = torqueUSL[1];
+            this.AskCode[20] = torqueUSL[2];
+            this.AskCode[21] = torqueUSL[3];
             this.ReplyLength = 3 + this.DataLength + 2;
         }
 
@@ -99,13 +99,13 @@ namespace ETWDMS.Entities.ETWCodeBase
             base.ParseToReplyCode(replyCode);
             // The decode mirrors the packing, but reads the first byte as the low byte while the
             // write sends it first as the high byte.
-            int jitMode = ConvertTool.BytesToInt(
+            int packedWord = ConvertTool.BytesToInt(
                 new byte[] { this.ReplyCode[0], this.ReplyCode[1] }, ConvertTool.DigitOrder.LowFront);
             ETWPreset preset = new ETWPreset();
             preset.Index = this.PresetIndex;
-            preset.Mode = (ConstantProdMode.ProdMode)((jitMode >> 14) & 3);
-            preset.Direction = (ConstantClockwise.Direction)((jitMode >> 13) & 1);
-            preset.NumOfJobs = jitMode & 0x1FFF;
+            preset.Mode = (ConstantProdMode.ProdMode)((packedWord >> 14) & 3);
+            preset.Direction = (ConstantClockwise.Direction)((packedWord >> 13) & 1);
+            preset.NumOfJobs = packedWord & 0x1FFF;
             preset.AngleLSL = ConvertTool.BytesToInt(
                 new byte[] { this.ReplyCode[2], this.ReplyCode[3] }, ConvertTool.DigitOrder.LowFront);
             preset.AngleUSL = ConvertTool.BytesToInt(

@@ -51,10 +51,10 @@ namespace ETWDMS.Entities.ETWCodeBase
                 ConvertTool.DigitOrder.HighFront, 2);
             this.AskCode[2] = bytesRegAddress[0];
             this.AskCode[3] = bytesRegAddress[1];
-            byte[] bytesDirection = ConvertTool.IntToBytes((int)count, 
+            byte[] bytesCount = ConvertTool.IntToBytes((int)count, 
                 ConvertTool.DigitOrder.HighFront, 2);
-            this.AskCode[4] = bytesDirection[0];
-            this.AskCode[5] = bytesDirection[1];
+            this.AskCode[4] = bytesCount[0];
+            this.AskCode[5] = bytesCount[1];
             this.ReplyLength = 3 + this.DataLength + 2;
         }
 

@@ -15,7 +15,7 @@ namespace ETWDMS.Entities.ETWCodeBase
     {
         public static readonly string GetRecordName = "GetRecord";
         public static readonly string WriteRecordName = "WriteRecord";
-        public readonly int RecordByteLength = 0x1A;
+        public readonly int RecordRegCount = 0x1A;
 
         public ETWRecord Record { get; private set; }
         public int RecordIndex { get; private set; }
@@ -35,9 +35,8 @@ namespace ETWDMS.Entities.ETWCodeBase
             byte[] bytesRegAddress = ConvertTool.IntToBytes(this.RegAddress + index, ConvertTool.DigitOrder.HighFront, 2);
             this.AskCode[2] = bytesRegAddress[0];
             this.AskCode[3] = bytesRegAddress[1];
-            // The count field uses RecordByteLength, which equals RegCount (0x1A), even though the
-            // name suggests bytes.
-            byte[] bytesRegCount = ConvertTool.IntToBytes(RecordByteLength, ConvertTool.DigitOrder.HighFront, 2);
+            // The count field uses RecordRegCount, which equals RegCount (0x1A).
+            byte[] bytesRegCount = ConvertTool.IntToBytes(RecordRegCount, ConvertTool.DigitOrder.HighFront, 2);
             this.AskCode[4] = bytesRegCount[0];
             this.AskCode[5] = bytesRegCount[1];
             this.ReplyLength = 3 + this.DataLength + 2;
