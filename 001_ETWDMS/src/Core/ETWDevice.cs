@@ -1112,7 +1112,7 @@ namespace ETWDMS.Core
                             case ConstantCommon.ReplyState.ERROR:
                                 // In an error reply, the reply code read big-endian gives the error
                                 // number.
-                                codeRepliedEventArgs.ErrorCode = (ConstantCommon.ErrorCode)ConvertTool.BytesToInt(session.ReplyCode, ConvertTool.DigitOrder.BigEndian);
+                                codeRepliedEventArgs.ErrorCode = (ConstantCommon.ErrorCode)ConvertTool.BytesToInt(session.ReplyCode, ConvertTool.DigitOrder.LowToHigh);
                                 break;
                             default:
                                 break;

@@ -29,11 +29,11 @@ namespace ETWDMS.Entities.ETWCodeBase {
             AskCode[0] = (byte)DeviceAddress;
             AskCode[1] = 0x04;
             byte[] address = ConvertTool.IntToBytes(RegAddress,
-                ConvertTool.DigitOrder.NORMAL_ORDER);
+                ConvertTool.DigitOrder.HighFront);
             AskCode[2] = address[0];
             AskCode[3] = address[1];
             byte[] regCount = ConvertTool.IntToBytes(RegCount,
-                ConvertTool.DigitOrder.NORMAL_ORDER);
+                ConvertTool.DigitOrder.HighFront);
             AskCode[4] = regCount[0];
             AskCode[5] = regCount[1];
             ReplyLength = 3 + DataLength + 2;
@@ -51,7 +51,7 @@ namespace ETWDMS.Entities.ETWCodeBase {
             AskCode[0] = (byte)DeviceAddress;
             AskCode[1] = 0x06;
             byte[] address = ConvertTool.IntToBytes(RegAddress,
-                ConvertTool.DigitOrder.NORMAL_ORDER);
+                ConvertTool.DigitOrder.HighFront);
             AskCode[2] = address[0];
             AskCode[3] = address[1];
             AskCode[4] = (byte)beep;

@@ -25,31 +25,31 @@ namespace ETWDMS.Entities.ETWCodeBase {
             AskCode[0] = (byte)DeviceAddress;
             AskCode[1] = 0x10;
             byte[] address = ConvertTool.IntToBytes(RegAddress,
-                ConvertTool.DigitOrder.NORMAL_ORDER);
+                ConvertTool.DigitOrder.HighFront);
             AskCode[2] = address[0];
             AskCode[3] = address[1];
             byte[] regCount = ConvertTool.IntToBytes(6,
-                ConvertTool.DigitOrder.NORMAL_ORDER);
+                ConvertTool.DigitOrder.HighFront);
             AskCode[4] = regCount[0];
             AskCode[5] = regCount[1];
             // The field order is second, minute, hour, day, month, year. The device expects
             // exactly this order.
-            byte[] second = ConvertTool.IntToBytes(datetime.Second, ConvertTool.DigitOrder.NORMAL_ORDER);
+            byte[] second = ConvertTool.IntToBytes(datetime.Second, ConvertTool.DigitOrder.HighFront);
             AskCode[6] = second[0];
             AskCode[7] = second[1];
-            byte[] minute = ConvertTool.IntToBytes(datetime.Minute, ConvertTool.DigitOrder.NORMAL_ORDER);
+            byte[] minute = ConvertTool.IntToBytes(datetime.Minute, ConvertTool.DigitOrder.HighFront);
             AskCode[8] = minute[0];
             AskCode[9] = minute[1];
-            byte[] hour = ConvertTool.IntToBytes(datetime.Hour, ConvertTool.DigitOrder.NORMAL_ORDER);
+            byte[] hour = ConvertTool.IntToBytes(datetime.Hour, ConvertTool.DigitOrder.HighFront);
             AskCode[10] = hour[0];
             AskCode[11] = hour[1];
-            byte[] day = ConvertTool.IntToBytes(datetime.Day, ConvertTool.DigitOrder.NORMAL_ORDER);
+            byte[] day = ConvertTool.IntToBytes(datetime.Day, ConvertTool.DigitOrder.HighFront);
             AskCode[12] = day[0];
             AskCode[13] = day[1];
-            byte[] month = ConvertTool.IntToBytes(datetime.Month, ConvertTool.DigitOrder.NORMAL_ORDER);
+            byte[] month = ConvertTool.IntToBytes(datetime.Month, ConvertTool.DigitOrder.HighFront);
             AskCode[14] = month[0];
             AskCode[15] = month[1];
-            byte[] year = ConvertTool.IntToBytes(datetime.Year, ConvertTool.DigitOrder.NORMAL_ORDER);
+            byte[] year = ConvertTool.IntToBytes(datetime.Year, ConvertTool.DigitOrder.HighFront);
             AskCode[16] = year[0];
             AskCode[17] = year[1];
             // Reply length is 3 + 12 + 2 = 17 bytes.
@@ -61,12 +61,12 @@ namespace ETWDMS.Entities.ETWCodeBase {
         /// </summary>
         protected override void ParseToReplyCode(byte[] replyMessage) {
             base.ParseToReplyCode(replyMessage);
-            int second = ConvertTool.BytesToInt(new byte[] { ReplyCode[0], ReplyCode[1] }, ConvertTool.DigitOrder.LITTLE_ENDIAN);
-            int minute = ConvertTool.BytesToInt(new byte[] { ReplyCode[2], ReplyCode[3] }, ConvertTool.DigitOrder.LITTLE_ENDIAN);
-            int hour = ConvertTool.BytesToInt(new byte[] { ReplyCode[4], ReplyCode[5] }, ConvertTool.DigitOrder.LITTLE_ENDIAN);
-            int day = ConvertTool.BytesToInt(new byte[] { ReplyCode[6], ReplyCode[7] }, ConvertTool.DigitOrder.LITTLE_ENDIAN);
-            int month = ConvertTool.BytesToInt(new byte[] { ReplyCode[8], ReplyCode[9] }, ConvertTool.DigitOrder.LITTLE_ENDIAN);
-            int year = ConvertTool.BytesToInt(new byte[] { ReplyCode[10], ReplyCode[11] }, ConvertTool.DigitOrder.LITTLE_ENDIAN);
+            int second = ConvertTool.BytesToInt(new byte[] { ReplyCode[0], ReplyCode[1] }, ConvertTool.DigitOrder.LowFront);
+            int minute = ConvertTool.BytesToInt(new byte[] { ReplyCode[2], ReplyCode[3] }, ConvertTool.DigitOrder.LowFront);
+            int hour = ConvertTool.BytesToInt(new byte[] { ReplyCode[4], ReplyCode[5] }, ConvertTool.DigitOrder.LowFront);
+            int day = ConvertTool.BytesToInt(new byte[] { ReplyCode[6], ReplyCode[7] }, ConvertTool.DigitOrder.LowFront);
+            int month = ConvertTool.BytesToInt(new byte[] { ReplyCode[8], ReplyCode[9] }, ConvertTool.DigitOrder.LowFront);
+            int year = ConvertTool.BytesToInt(new byte[] { ReplyCode[10], ReplyCode[11] }, ConvertTool.DigitOrder.LowFront);
             // Throws if the device returns an invalid date, such as month 0.
             Datetime = new DateTime(year, month, day, hour, minute, second);
         }

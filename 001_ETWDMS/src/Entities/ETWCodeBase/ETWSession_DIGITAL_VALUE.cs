@@ -31,11 +31,11 @@ namespace ETWDMS.Entities.ETWCodeBase {
             AskCode[0] = (byte)DeviceAddress;
             AskCode[1] = 0x04;
             byte[] address = ConvertTool.IntToBytes(RegAddress,
-                ConvertTool.DigitOrder.NORMAL_ORDER);
+                ConvertTool.DigitOrder.HighFront);
             AskCode[2] = address[0];
             AskCode[3] = address[1];
             byte[] regCount = ConvertTool.IntToBytes(RegCount,
-                ConvertTool.DigitOrder.NORMAL_ORDER);
+                ConvertTool.DigitOrder.HighFront);
             AskCode[4] = regCount[0];
             AskCode[5] = regCount[1];
             ReplyLength = 3 + DataLength + 2;
@@ -53,7 +53,7 @@ namespace ETWDMS.Entities.ETWCodeBase {
             AskCode[0] = (byte)DeviceAddress;
             AskCode[1] = 0x06;
             byte[] address = ConvertTool.IntToBytes(RegAddress,
-                ConvertTool.DigitOrder.NORMAL_ORDER);
+                ConvertTool.DigitOrder.HighFront);
             AskCode[2] = address[0];
             AskCode[3] = address[1];
             // Example: reverse display and angle enabled give 1 + 16 = 17.
@@ -68,7 +68,7 @@ namespace ETWDMS.Entities.ETWCodeBase {
                 config |= 1 << 3;
             if (angEnabled)
                 config |= 1 << 4;
-            byte[] settings = ConvertTool.IntToBytes(config, ConvertTool.DigitOrder.NORMAL_ORDER);
+            byte[] settings = ConvertTool.IntToBytes(config, ConvertTool.DigitOrder.HighFront);
             AskCode[4] = settings[0];
             AskCode[5] = settings[1];
             // Reply length is 3 + 2 + 2 = 7 bytes.
@@ -81,7 +81,7 @@ namespace ETWDMS.Entities.ETWCodeBase {
         /// </summary>
         protected override void ParseToReplyCode(byte[] replyMessage) {
             base.ParseToReplyCode(replyMessage);
-            int config = ConvertTool.BytesToInt(new byte[] { ReplyCode[0], ReplyCode[1] }, ConvertTool.DigitOrder.LITTLE_ENDIAN);
+            int config = ConvertTool.BytesToInt(new byte[] { ReplyCode[0], ReplyCode[1] }, ConvertTool.DigitOrder.LowFront);
             ReverseDisplay = (config & (1 << 0)) == 1;
             PasswordEnabled = (config & (1 << 1)) == 2;
             FullDisplay = (config & (1 << 2)) == 4;

@@ -21,7 +21,7 @@ namespace ETWDMS.Entities.ETWCodeBase {
             AskCode[0] = (byte)DeviceAddress;
             AskCode[1] = 0x05;
             byte[] address = ConvertTool.IntToBytes(RegAddress,
-                ConvertTool.DigitOrder.NORMAL_ORDER);
+                ConvertTool.DigitOrder.HighFront);
             AskCode[2] = address[0];
             AskCode[3] = address[1];
             AskCode[4] = 0x09;
@@ -34,7 +34,7 @@ namespace ETWDMS.Entities.ETWCodeBase {
         protected override void ParseToReplyCode(byte[] replyMessage) {
             base.ParseToReplyCode(replyMessage);
             // The command counts as accepted only when the first two reply bytes decode to 1.
-            Result = ConvertTool.BytesToInt(new byte[] { ReplyCode[0], ReplyCode[1] }, ConvertTool.DigitOrder.LITTLE_ENDIAN) == 1;
+            Result = ConvertTool.BytesToInt(new byte[] { ReplyCode[0], ReplyCode[1] }, ConvertTool.DigitOrder.LowFront) == 1;
         }
     }
 }

@@ -27,11 +27,11 @@ namespace ETWDMS.Entities.ETWCodeBase {
             AskCode[0] = (byte)DeviceAddress;
             AskCode[1] = 0x04;
             byte[] address = ConvertTool.IntToBytes(RegAddress,
-                ConvertTool.DigitOrder.NORMAL_ORDER);
+                ConvertTool.DigitOrder.HighFront);
             AskCode[2] = address[0];
             AskCode[3] = address[1];
             byte[] regCount = ConvertTool.IntToBytes(RegCount,
-                ConvertTool.DigitOrder.NORMAL_ORDER);
+                ConvertTool.DigitOrder.HighFront);
             AskCode[4] = regCount[0];
             AskCode[5] = regCount[1];
             // Reply length is 3 header bytes + 2 data bytes + 2 trailing bytes = 7.
@@ -49,11 +49,11 @@ namespace ETWDMS.Entities.ETWCodeBase {
             AskCode[0] = (byte)DeviceAddress;
             AskCode[1] = 0x06;
             byte[] address = ConvertTool.IntToBytes(RegAddress,
-                ConvertTool.DigitOrder.NORMAL_ORDER);
+                ConvertTool.DigitOrder.HighFront);
             AskCode[2] = address[0];
             AskCode[3] = address[1];
             byte[] lang = ConvertTool.IntToBytes((int)language,
-                ConvertTool.DigitOrder.NORMAL_ORDER);
+                ConvertTool.DigitOrder.HighFront);
             AskCode[4] = lang[0];
             AskCode[5] = lang[1];
             ReplyLength = 3 + DataLength + 2;
@@ -64,7 +64,7 @@ namespace ETWDMS.Entities.ETWCodeBase {
         /// </summary>
         protected override void ParseToReplyCode(byte[] replyMessage) {
             base.ParseToReplyCode(replyMessage);
-            Language = (Language)ConvertTool.BytesToInt(new byte[] { ReplyCode[0], ReplyCode[1] }, ConvertTool.DigitOrder.LITTLE_ENDIAN);
+            Language = (Language)ConvertTool.BytesToInt(new byte[] { ReplyCode[0], ReplyCode[1] }, ConvertTool.DigitOrder.LowFront);
         }
     }
 }
