@@ -675,7 +675,7 @@ namespace ETWDMS.Core
             }
             else
             {
-                // On failure each getter stores a sentinel value (UNKNOWN, -1, 99 or false), so
+                // On failure each getter stores a sentinel value (UNKNOWN, -1 or false), so
                 // the properties no longer hold stale device values.
                 SimpMode = SimpMode.UNKNOWN;
                 TargetOffset = 0;
@@ -710,10 +710,8 @@ namespace ETWDMS.Core
             }
             else
             {
-                // 99 is used as an out-of-range marker for a unit that could not be read.
-                TorqueUnit invalidUnit = (TorqueUnit)99;
-                ProdModeUnit = invalidUnit;
-                SimpModeUnit = invalidUnit;
+                ProdModeUnit = TorqueUnit.UNKNOWN;
+                SimpModeUnit = TorqueUnit.UNKNOWN;
                 return false;
             }
         }
@@ -931,9 +929,8 @@ namespace ETWDMS.Core
             }
             else
             {
-                AlertMethod invalidMethod = (AlertMethod)99;
-                AlertMethodVibrate = invalidMethod;
-                AlertMethodBeep = invalidMethod;
+                AlertMethodVibrate = AlertMethod.UNKNOWN;
+                AlertMethodBeep = AlertMethod.UNKNOWN;
                 return false;
             }
         }

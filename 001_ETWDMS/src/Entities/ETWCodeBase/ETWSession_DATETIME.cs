@@ -28,7 +28,7 @@ namespace ETWDMS.Entities.ETWCodeBase {
                 ConvertTool.DigitOrder.HighFront);
             AskCode[2] = address[0];
             AskCode[3] = address[1];
-            byte[] regCount = ConvertTool.IntToBytes(6,
+            byte[] regCount = ConvertTool.IntToBytes(RegCount,
                 ConvertTool.DigitOrder.HighFront);
             AskCode[4] = regCount[0];
             AskCode[5] = regCount[1];

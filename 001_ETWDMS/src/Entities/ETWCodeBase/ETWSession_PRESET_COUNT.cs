@@ -51,7 +51,7 @@ namespace ETWDMS.Entities.ETWCodeBase
                 ConvertTool.DigitOrder.HighFront, 2);
             this.AskCode[2] = bytesRegAddress[0];
             this.AskCode[3] = bytesRegAddress[1];
-            byte[] bytesCount = ConvertTool.IntToBytes((int)count, 
+            byte[] bytesCount = ConvertTool.IntToBytes(count, 
                 ConvertTool.DigitOrder.HighFront, 2);
             this.AskCode[4] = bytesCount[0];
             this.AskCode[5] = bytesCount[1];

@@ -54,13 +54,13 @@ namespace ETWDMS.Entities.ETWCodeBase
             record.Direction = (ConstantClockwise.Direction)this.ReplyCode[5];
             // The timestamp is stored as six 16-bit words in the order second, minute, hour, day,
             // month, year. Out-of-range values make the DateTime constructor throw.
-            record.Datetime = new DateTime((int)BitConverter.ToInt16(
+            record.Datetime = new DateTime(BitConverter.ToInt16(
                 new byte[] { ReplyCode[16], ReplyCode[17] }, 0), 
-                (int)BitConverter.ToInt16(new byte[] { ReplyCode[14], ReplyCode[15] }, 0), 
-                (int)BitConverter.ToInt16(new byte[] { ReplyCode[12], ReplyCode[13] }, 0), 
-                (int)BitConverter.ToInt16(new byte[] { ReplyCode[10], ReplyCode[11] }, 0), 
-                (int)BitConverter.ToInt16(new byte[] { ReplyCode[8], ReplyCode[9] }, 0), 
-                (int)BitConverter.ToInt16(new byte[] { ReplyCode[6], ReplyCode[7] }, 0));
+                BitConverter.ToInt16(new byte[] { ReplyCode[14], ReplyCode[15] }, 0), 
+                BitConverter.ToInt16(new byte[] { ReplyCode[12], ReplyCode[13] }, 0), 
+                BitConverter.ToInt16(new byte[] { ReplyCode[10], ReplyCode[11] }, 0), 
+                BitConverter.ToInt16(new byte[] { ReplyCode[8], ReplyCode[9] }, 0), 
+                BitConverter.ToInt16(new byte[] { ReplyCode[6], ReplyCode[7] }, 0));
             record.WorkPosition = BitConverter.ToInt16(
                 new byte[] { ReplyCode[18], ReplyCode[19] }, 0);
             record.Order = BitConverter.ToInt16(

@@ -55,11 +55,11 @@ namespace ETWDMS.Entities.ETWParameter {
                 Index = string.Format("{0}{1}", Mode == ETWMode.PROD_MODE ? "P" : "S", Index.ToString("0000")),
                 Datetime = Datetime.ToString(ConstantCommon.DatetimeFormat),
                 Mode = string.Format("{0}{1}", ConstantETWMode.ETWModes[(int)Mode],
-                (int)Mode == (int)ETWMode.UNKNOWN && TorqueLSL != 0 && TorqueUSL != 0 ? " - Target" : ""),
+                Mode == ETWMode.UNKNOWN && TorqueLSL != 0 && TorqueUSL != 0 ? " - Target" : ""),
                 Direction = ConstantClockwise.Directions[(int)Direction],
-                WorkPosition = (int)Mode == (int)ETWMode.UNKNOWN ? "-" : string.Format("P{0}", WorkPosition.ToString("00")),
-                Order = (int)Mode == (int)ETWMode.UNKNOWN ? "-" : Order.ToString(),
-                Repair = (int)Mode == (int)ETWMode.UNKNOWN ? "-" : Repair.ToString(),
+                WorkPosition = Mode == ETWMode.UNKNOWN ? "-" : string.Format("P{0}", WorkPosition.ToString("00")),
+                Order = Mode == ETWMode.UNKNOWN ? "-" : Order.ToString(),
+                Repair = Mode == ETWMode.UNKNOWN ? "-" : Repair.ToString(),
                 TorqueLSL = double.Parse(TorqueLSL.ToString()).ToString("0.0000"),
                 TorqueUSL = double.Parse(TorqueUSL.ToString()).ToString("0.0000"),
                 TorqueMeasured = double.Parse(TorqueMeasured.ToString()).ToString("0.0000"),
@@ -67,7 +67,7 @@ namespace ETWDMS.Entities.ETWParameter {
                 AngleLSL = (AngleLSL == 0) ? "-" : (AngleLSL / 10f).ToString("0.0"),
                 AngleUSL = (AngleUSL == 0) ? "-" : (AngleUSL / 10f).ToString("0.0"),
                 AngleMeasured = (AngleMeasured == 0) ? "-" : (AngleMeasured / 10f).ToString("0.0"),
-                Result = (int)Mode == (int)ETWMode.UNKNOWN && (int)Result == (int)ConstantResult.Result.UNKNOWN 
+                Result = Mode == ETWMode.UNKNOWN && Result == ConstantResult.Result.UNKNOWN 
                 ? "-" : ConstantResult.Results[(int)Result]
             };
         }

@@ -68,17 +68,17 @@ namespace ETWDMS.View.Components
         /// </summary>
         private void Init()
         {
-            this.WriteLog(string.Format("+---------------------------------------------------+"));
-            this.WriteLog(string.Format("|           e-Spec Data Management System           |"));
-            this.WriteLog(string.Format("+---------------------------------------------------+"));
-            this.WriteLog(string.Format("Finished initializing..."));
+            this.WriteLog("+---------------------------------------------------+");
+            this.WriteLog("|           e-Spec Data Management System           |");
+            this.WriteLog("+---------------------------------------------------+");
+            this.WriteLog("Finished initializing...");
 
             tmrUIUpdate.Elapsed += this.TmrUIUpdate_Elapsed;
             tmrUIUpdate.Start();
             tmrDeviceChecking.Elapsed += this.TmrDeviceChecking_Elapsed;
             tmrDeviceChecking.Start();
 
-            this.WriteLog(string.Format("Ready to work..."));
+            this.WriteLog("Ready to work...");
 
             // Run a first search right away rather than waiting one second for the first timer
             // tick.
@@ -194,9 +194,8 @@ namespace ETWDMS.View.Components
                 catch (Exception ex)
                 {
                     this.WriteLog(string.Format(
-                        string.Format(
                             "An exception occurred when closing <{0}>, reason: {1}!",
-                            this.etwDevice.PortName, ex.Message)));
+                            this.etwDevice.PortName, ex.Message));
                 }
             }
         }
@@ -234,7 +233,7 @@ namespace ETWDMS.View.Components
             thd.Start();
 
             // This is logged as soon as the thread starts, before any data has actually arrived.
-            this.WriteLog(string.Format("Loading data..."));
+            this.WriteLog("Loading data...");
         }
 
         /// <summary>
@@ -253,7 +252,7 @@ namespace ETWDMS.View.Components
                 this.ClearUI();
             }));
 
-            this.WriteLog(string.Format("An exception connection occurred to the device!"));
+            this.WriteLog("An exception connection occurred to the device!");
 
             // Disconnect comes after the UI is cleared. It does nothing if the device already
             // reports not connected.
@@ -472,7 +471,7 @@ namespace ETWDMS.View.Components
         {
             if (this.btnConnect.Flag)
             {
-                tabViewer.SelectedIndex = 0;
+                tabViewer.SelectedIndex = (int)ConstantPage.RecordPage;
                 // The port is taken by combo index, which only works while the combo order matches
                 // portNameList.
                 this.DeviceConnect(this.portNameList[this.cboDevice.SelectedIndex],

@@ -143,9 +143,7 @@ namespace ETWDMS.View.Components
 
         private void UpdateProgress(int progress = 0, int total = 0)
         {
-            uint _progress = (uint)progress;
-            uint _total = (uint)total;
-            this.ProgressUpdate?.Invoke(this, new RalProgressArgs(_progress, _total));
+            this.ProgressUpdate?.Invoke(this, new RalProgressArgs((uint)progress, (uint)total));
         }
 
         /// <summary>

@@ -300,9 +300,7 @@ namespace ETWDMS.View.Components
         {
             // Negative values would wrap to large unsigned numbers. Callers pass only counts of
             // zero or more.
-            uint _progress = (uint)progress;
-            uint _total = (uint)total;
-            this.ProgressUpdate?.Invoke(this, new RalProgressArgs(_progress, _total));
+            this.ProgressUpdate?.Invoke(this, new RalProgressArgs((uint)progress, (uint)total));
         }
 
         private void RecordButtonClicked(ToolStripButton btn)
@@ -337,7 +335,7 @@ namespace ETWDMS.View.Components
                     e.Value = record.Datetime.ToString(ConstantCommon.DatetimeFormat);
                     break;
                 case 3: //mode
-                    e.Value = $"{ConstantETWMode.ETWModes[(int)record.Mode]}{(targetMode ? " - Target" : "")}"; ;
+                    e.Value = $"{ConstantETWMode.ETWModes[(int)record.Mode]}{(targetMode ? " - Target" : "")}";
                     break;
                 case 4: //dir
                     e.Value= ConstantClockwise.Directions[(int)record.Direction];

@@ -478,7 +478,7 @@ namespace ETWDMS.View.Components
                 "Information",
                 MessageBoxButtons.YesNo,
                 MessageBoxIcon.Asterisk
-                ) == DialogResult.No) return; ;
+                ) == DialogResult.No) return;
                 #endregion
 
                 #region 将参数结构体修改值赋值入参数

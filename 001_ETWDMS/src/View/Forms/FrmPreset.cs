@@ -236,10 +236,10 @@ namespace ETWDMS.View.Forms
             txtTorqLSL.ValueChanged -= txtTorque_ValueChanged;
             txtTorqUSL.ValueChanged -= txtTorque_ValueChanged;
 
-            txtTorqLSL.Minimum = Convert.ToDecimal(convertMethod(Convert.ToDouble(etwDeviceInfo.ModelNumber.TorqueRange.MinValue)));
-            txtTorqLSL.Maximum = Convert.ToDecimal(convertMethod(Convert.ToDouble(etwDeviceInfo.ModelNumber.TorqueRange.MaxValue)));
-            txtTorqUSL.Minimum = Convert.ToDecimal(convertMethod(Convert.ToDouble(etwDeviceInfo.ModelNumber.TorqueRange.MinValue)));
-            txtTorqUSL.Maximum = Convert.ToDecimal(convertMethod(Convert.ToDouble(etwDeviceInfo.ModelNumber.TorqueRange.MaxValue)));
+            txtTorqLSL.Minimum = Convert.ToDecimal(convertMethod(etwDeviceInfo.ModelNumber.TorqueRange.MinValue));
+            txtTorqLSL.Maximum = Convert.ToDecimal(convertMethod(etwDeviceInfo.ModelNumber.TorqueRange.MaxValue));
+            txtTorqUSL.Minimum = Convert.ToDecimal(convertMethod(etwDeviceInfo.ModelNumber.TorqueRange.MinValue));
+            txtTorqUSL.Maximum = Convert.ToDecimal(convertMethod(etwDeviceInfo.ModelNumber.TorqueRange.MaxValue));
 
             // Converts the stored newton-metre value into the shown unit and clamps it into the
             // tool's range. Setting Value outside Minimum..Maximum would throw
