@@ -1,6 +1,6 @@
 // Stand-in for the electronic torque wrench on its USB serial port, which we cannot have here.
 // It opens a pseudo-terminal, links its other end as the given port (e.g. /dev/ttyUSB0), and
-// answers every request our ETWSession_* classes send (001_ETWDMS/src/Entities/ETWCodeBase), framed
+// answers every request our ETWSession_* classes send (ETWDMS/src/Entities/ETWCodeBase), framed
 // and parsed as they build and parse them, from state it keeps: the settings registers, the
 // presets and their count, a record list per ETW mode (the ETW mode register selects which list a
 // record read returns), model number, name and serial number. Writes change that state,

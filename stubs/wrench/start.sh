@@ -5,7 +5,7 @@
 set -e
 root=$(cd "$(dirname "$0")/../.." && pwd)
 bash "$root/stubs/build.sh"
-dotnet build "$root/001_ETWDMS" -nologo -v q
+dotnet build "$root/ETWDMS" -nologo -v q
 wrench="$root/stubs/wrench"
 mono "$wrench/bin/wrench.exe" /dev/ttyUSB0 ETW-Alpha 2301001 "$wrench/seed-a.txt" &
 alpha=$!
@@ -16,5 +16,5 @@ for i in $(seq 50); do
   [ -e /dev/ttyUSB0 ] && [ -e /dev/ttyUSB1 ] && break
   sleep 0.1
 done
-cd "$root/001_ETWDMS/bin/Debug/net48"
+cd "$root/ETWDMS/bin/Debug/net48"
 LD_PRELOAD="$root/stubs/ptyshim/libptyshim.so" MONO_IOMAP=all mono ETWDMS.exe
