@@ -37,9 +37,9 @@ namespace ValreRa.Libs.Libs.ConvertTool
         /// <summary>
         /// The argument is in kgf·m, since 1 kgf·m is 100 kgf·cm, or 9.807 N·m.
         /// </summary>
-        public static double KgfM2Nm(double kgfCm)
+        public static double KgfM2Nm(double kgfM)
         {
-            return KgfCm2Nm(kgfCm) * 100;
+            return KgfCm2Nm(kgfM) * 100;
         }
 
         public static double LbfIn2Nm(double lbfIn)
@@ -47,9 +47,9 @@ namespace ValreRa.Libs.Libs.ConvertTool
             return lbfIn * 0.112994;
         }
 
-        public static double LbfFt2Nm(double lbfIFt)
+        public static double LbfFt2Nm(double lbfFt)
         {
-            return lbfIFt * 1.355818;
+            return lbfFt * 1.355818;
         }
         #endregion
     }
