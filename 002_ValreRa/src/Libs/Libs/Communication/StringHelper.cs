@@ -107,7 +107,7 @@ namespace ValreRa.Libs.Libs.Communication
 
             for (int i = 0; i < str.Length; i++)
             {
-                if (ch[i] < (int)'0' || ch[i] > (int)'9')
+                if (ch[i] < '0' || ch[i] > '9')
                     return false;
             }
 
