@@ -27,7 +27,7 @@ namespace ValreRa.Libs.Libs.Image
                 for (int j = 0; j < imgHeight; j++)
                 {
                     Color pixelValue = basemap.GetPixel(i, j);
-                    int light = System.Convert.ToInt16(pixelValue.R);//得到灰度
+                    int light = pixelValue.R;//得到灰度
                     pixelPerLum[light]++;
                 }
             }
@@ -50,7 +50,7 @@ namespace ValreRa.Libs.Libs.Image
                     Color curPixel = basemap.GetPixel(i, j);
                     int lightPixel = 0;
                     // Black stays black.
-                    if (System.Convert.ToInt16(curPixel.R) == 0)
+                    if (curPixel.R == 0)
                     {
                         lightPixel = 0;
                     }
@@ -58,7 +58,7 @@ namespace ValreRa.Libs.Libs.Image
                     {
                         // The new value is cdf(r) * 255, which spreads the levels over the whole
                         // range. For example, r = 200 with cdf 0.5 gives 128.
-                        lightPixel = System.Convert.ToInt16(lumPro[System.Convert.ToInt16(curPixel.R)] * 255);
+                        lightPixel = System.Convert.ToInt16(lumPro[curPixel.R] * 255);
                     }
                     curPixel = Color.FromArgb(lightPixel, lightPixel, lightPixel);
                     //BITMap写 下来
