@@ -165,11 +165,11 @@ namespace ValreRa.Libs.Libs.Image
             int[] gain = new int[width];
             int[] avg = new int[width];
             int len = 7;
-            int Width, day, j, i;
+            int stride, row, j, i;
             if (aligned)
-                Width = ((width * 8 + 31) / 32) * 4;
+                stride = ((width * 8 + 31) / 32) * 4;
             else
-                Width = width;
+                stride = width;
             // 统计平均灰度值
             int count;
             // The averaging loop uses i < rpos, but the gain loop below uses i <= rpos, so column
@@ -180,11 +180,11 @@ namespace ValreRa.Libs.Libs.Image
                 count = 0;
                 for (j = 0; j < height; j++)
                 {
-                    if (src[i + j * Width] != 0)
+                    if (src[i + j * stride] != 0)
                     {
                         //过滤掉纯黑点信息（变相的去了一下噪点）
                         count++;
-                        sum += src[i + j * Width];
+                        sum += src[i + j * stride];
                     }
                 }
                 if (count != 0)
@@ -214,9 +214,9 @@ namespace ValreRa.Libs.Libs.Image
                     gain[i] = (graylevel * count) / sum;
                 else
                     gain[i] = 256;
-                for (day = 0; day < height; day++)
-                    dst[i + day * Width] = (byte)Intercept(
-                        (src[i + day * Width] * gain[i]) >> 8, 0, 255);
+                for (row = 0; row < height; row++)
+                    dst[i + row * stride] = (byte)Intercept(
+                        (src[i + row * stride] * gain[i]) >> 8, 0, 255);
             }
         }
 
