@@ -22,25 +22,25 @@ namespace ValreRa.Libs.Libs.DB
                 return new List<T>();
             }
             IList<T> ts   = new List<T>();
-            T        type = null;
+            T        item = null;
             foreach (DataRow dr in table.Rows)
             {
                 // A new instance is made per row, so T needs a public parameterless constructor.
-                type = Activator.CreateInstance<T>(); // 动态创建T的实例  
+                item = Activator.CreateInstance<T>(); // 动态创建T的实例  
                 foreach (DataColumn dc in dr.Table.Columns) // 遍历 DataRow列集合  
                 {
                     object value = dr[dc.ColumnName]; // 获取某一列的值  
                     // The lookup is case-sensitive, so a column "id" does not fill a property
                     // "Id". Columns without a matching property are skipped.
-                    PropertyInfo property = type.GetType().GetProperty(dc.ColumnName);// 获取指定名称的属性信息  
+                    PropertyInfo property = item.GetType().GetProperty(dc.ColumnName);// 获取指定名称的属性信息  
                     if (property != null && property.CanWrite && value != null && !Convert.IsDBNull(value))
                     {
                         // No conversion is done: the column's value type must be assignable to the
                         // property, or SetValue throws. DBNull leaves the property at its default.
-                        property.SetValue(type, value, null); // 为类的属性进行赋值  
+                        property.SetValue(item, value, null); // 为类的属性进行赋值  
                     }
                 }
-                ts.Add(type);
+                ts.Add(item);
             }
             return ts;
         }
@@ -58,7 +58,7 @@ namespace ValreRa.Libs.Libs.DB
             PropertyInfo[] myPropertyInfo = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance);
 
             int length = myPropertyInfo.Length;
-            bool flag = true;
+            bool addColumns = true;
 
             foreach (T t in list)
             {
@@ -73,7 +73,7 @@ namespace ValreRa.Libs.Libs.DB
                     // rows reuse them. If every item is null, the table has neither columns nor
                     // rows. A DataSet takes no Nullable<> column, so an int? property gets an int
                     // column, and a null value is stored as DBNull.
-                    if (flag)
+                    if (addColumns)
                     {
                         column = new DataColumn(name, Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType);
                         dt.Columns.Add(column);
@@ -82,7 +82,7 @@ namespace ValreRa.Libs.Libs.DB
                     dataRow[name] = pi.GetValue(t, null) ?? DBNull.Value;
                 }
 
-                if (flag) { flag = false; }
+                if (addColumns) { addColumns = false; }
                 dt.Rows.Add(dataRow);
             }
             return dt;
@@ -132,10 +132,10 @@ namespace ValreRa.Libs.Libs.DB
                             if (!IsNullOrDbNull(dr[i]))
                             {
                                 // Column "user_name" looks up property "UserName". Every non-empty
-                                // column needs such a property, or myFild is null and SetValue
+                                // column needs such a property, or property is null and SetValue
                                 // throws.
-                                PropertyInfo myFild = t.GetProperty(GetPropertyName(dr.GetName(i)));
-                                myFild.SetValue(v, HackType(dr[i], myFild.PropertyType), null);
+                                PropertyInfo property = t.GetProperty(GetPropertyName(dr.GetName(i)));
+                                property.SetValue(v, HackType(dr[i], property.PropertyType), null);
 
                             }
                         }
