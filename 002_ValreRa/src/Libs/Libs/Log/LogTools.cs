@@ -242,20 +242,20 @@ namespace ValreRa.Libs.Libs.Log
         {
             List<string> ls = new List<string>();
 
-            int nIsEqual = message.Length / 48;
-            int nNotEqualLen = message.Length;
+            int rowCount = message.Length / 48;
+            int remainingLen = message.Length;
 
             if (message.Length % 48 != 0)
             {
                 // A partial last chunk still needs a row, so the count rounds up.
-                nIsEqual++;
+                rowCount++;
             }
-            for (int i = 0; i < nIsEqual; i++)
+            for (int i = 0; i < rowCount; i++)
             {
                 StringBuilder sb = new StringBuilder();
-                // nNotEqualLen holds the characters still left. Once fewer than 48 remain, the
+                // remainingLen holds the characters still left. Once fewer than 48 remain, the
                 // last row is padded with spaces to keep the ASCII column aligned.
-                int nlen = 48 - nNotEqualLen <= 0 ? 48 : nNotEqualLen;
+                int nlen = 48 - remainingLen <= 0 ? 48 : remainingLen;
 
                 if (nlen == 48)
                 {
@@ -302,7 +302,7 @@ namespace ValreRa.Libs.Libs.Log
                     LogTools.WriteInfo(sb.ToString());
                 }
                 sb.Clear();
-                nNotEqualLen -= 48;
+                remainingLen -= 48;
             }
             return ls;
         }
