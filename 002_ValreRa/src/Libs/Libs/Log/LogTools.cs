@@ -11,7 +11,7 @@ using System.IO;
 namespace ValreRa.Libs.Libs.Log
 {
     /*
-        日志类：调用Microsoft.Practices.EnterpriseLibrary.Logginng
+        日志类：调用Microsoft.Practices.EnterpriseLibrary.Logging
         调用方法：LogTools.WriteInfo等进行日志记录
      */
 
@@ -109,7 +109,7 @@ namespace ValreRa.Libs.Libs.Log
         private static readonly string[] CategoryLogLevel = { "Info", "Warning", "Error", "Critical", "Debug" };
 
         /*
-         Microsoft.Practices.EnterpriseLibrary.Logginng多线程下写入为线程安全
+         Microsoft.Practices.EnterpriseLibrary.Logging多线程下写入为线程安全
          使用memberlogEntry从内存中写Log日志，这样快
          */
         private static LogEntry logEntry = new LogEntry();
