@@ -30,14 +30,14 @@ namespace ValreRa.Libs.TTS
         );
 
         private const int WM_COPYDATA = 0x004A;
-        private int WINDOW_HANDLE;
+        private int windowHandle;
 
         /// <summary>
         /// 初始化找窗体
         /// </summary>
         public void Init()
         {
-            WINDOW_HANDLE = FindWindow(null, "SISTTSServer");
+            windowHandle = FindWindow(null, "SISTTSServer");
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace ValreRa.Libs.TTS
         {
             try
             {
-                if (WINDOW_HANDLE != 0)
+                if (windowHandle != 0)
                 {
                     // lpData is marshalled as ANSI, the encoding Encoding.Default stands for
                     int len = Encoding.Default.GetBytes(message).Length;
@@ -55,12 +55,12 @@ namespace ValreRa.Libs.TTS
                     CD.dwData = (IntPtr)100;
                     CD.lpData = message;
                     CD.cbData = len + 1;   
-                    SendMessage(WINDOW_HANDLE, WM_COPYDATA, 0, ref CD);
+                    SendMessage(windowHandle, WM_COPYDATA, 0, ref CD);
                 }
                 else
                 {
-                    WINDOW_HANDLE = FindWindow(null, "SISTTSServer");
-                    if (WINDOW_HANDLE != 0) Alarm(message);
+                    windowHandle = FindWindow(null, "SISTTSServer");
+                    if (windowHandle != 0) Alarm(message);
                 }
             }
             catch
