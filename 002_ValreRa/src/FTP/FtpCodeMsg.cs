@@ -145,13 +145,13 @@ namespace ValreRa.FTP
         {
             // The lookup has two levels. The first match on Code in this list is searched again
             // with the same value through GetDetailByCode.
-            FtpCodeMsg c1 = DetailList.Find(curObj =>
+            FtpCodeMsg detail = DetailList.Find(curObj =>
                                                 curObj.Code.Equals(curCode));
             // The result is null when either level finds nothing. A detail whose Code is null
             // throws on Equals.
-            if (c1 != null)
-                c1 = c1.GetDetailByCode(curCode);
-            return c1;
+            if (detail != null)
+                detail = detail.GetDetailByCode(curCode);
+            return detail;
         }
         #endregion
 
