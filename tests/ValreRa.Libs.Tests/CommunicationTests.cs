@@ -59,7 +59,7 @@ namespace ValreRa.Libs.Tests
             Assert.Equal(0x34127856, BytesToInt(src, DigitOrder.High2ToLow2));
             Assert.Equal(new byte[] { 0x12, 0x34 }, IntToBytes(0x1234, DigitOrder.HighFront, 2));
             Assert.Equal(0x1234, BytesToInt(new byte[] { 0x34, 0x12 }, DigitOrder.LowFront));
-            Assert.Equal(0x1234, BytesToInt(new byte[] { 0x12, 0x34 }, DigitOrder.BigEndian));
+            Assert.Equal(0x1234, BytesToInt(new byte[] { 0x12, 0x34 }, DigitOrder.LowToHigh));
             Assert.Equal(0x1234, BytesToInt(IntToBytes(0x1234, DigitOrder.LowToHigh, 2), DigitOrder.LowToHigh));
             Assert.Equal(0x1234, BytesToInt(IntToBytes(0x1234, DigitOrder.LowFront, 2), DigitOrder.LowFront));
             foreach (DigitOrder order in System.Enum.GetValues(typeof(DigitOrder)))

@@ -30,19 +30,7 @@ namespace ValreRa.Libs.Libs.ConvertTool
             /// <summary>
             /// 低字节在前：BytesToInt({ 0x34, 0x12 }, LowFront) 为 0x1234
             /// </summary>
-            LowFront,
-            /// <summary>
-            /// 同HighFront，前两字节为高字节在前的低16位
-            /// </summary>
-            NORMAL_ORDER,
-            /// <summary>
-            /// 同LowFront
-            /// </summary>
-            LITTLE_ENDIAN,
-            /// <summary>
-            /// 大端：BytesToInt({ 0x12, 0x34 }, BigEndian) 为 0x1234
-            /// </summary>
-            BigEndian
+            LowFront
         }
         #endregion
         /// <summary>  
@@ -92,7 +80,6 @@ namespace ValreRa.Libs.Libs.ConvertTool
                 switch (digitOrder)
                 {
                     case DigitOrder.LowToHigh:
-                    case DigitOrder.BigEndian:
                         order = L2HOrder;
                         break;
                     case DigitOrder.HighToLow:
@@ -100,11 +87,9 @@ namespace ValreRa.Libs.Libs.ConvertTool
                         break;
                     case DigitOrder.High2ToLow2:
                     case DigitOrder.LowFront:
-                    case DigitOrder.LITTLE_ENDIAN:
                         order = H22L2Order;
                         break;
                     case DigitOrder.HighFront:
-                    case DigitOrder.NORMAL_ORDER:
                         order = HFOrder;
                         break;
                     default:
@@ -139,7 +124,6 @@ namespace ValreRa.Libs.Libs.ConvertTool
                 switch (digitOrder)
                 {
                     case DigitOrder.LowToHigh:
-                    case DigitOrder.BigEndian:
                         order = L2HOrder;
                         break;
                     case DigitOrder.HighToLow:
@@ -147,11 +131,9 @@ namespace ValreRa.Libs.Libs.ConvertTool
                         break;
                     case DigitOrder.High2ToLow2:
                     case DigitOrder.LowFront:
-                    case DigitOrder.LITTLE_ENDIAN:
                         order = H22L2Order;
                         break;
                     case DigitOrder.HighFront:
-                    case DigitOrder.NORMAL_ORDER:
                         order = HFOrder;
                         break;
                     default:
