@@ -280,7 +280,7 @@ namespace ETWDMS.View.Components
                         if (cell.Visible)
                         {
                             if (cell.FormattedValue == null) stringLine += "\t";
-                            else stringLine += "" + cell.FormattedValue.ToString().Trim() + "\t";
+                            else stringLine += cell.FormattedValue.ToString().Trim() + "\t";
                         }
 
                     }
