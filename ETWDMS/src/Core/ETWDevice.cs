@@ -1179,8 +1179,8 @@ namespace ETWDMS.Core
                             // Pairing runs on its own thread so the serial callback is not
                             // held up by CodeReplied listeners; an error reply is paired with
                             // its own session too.
-                            Thread message_thd = new Thread(new ThreadStart(() => { OnNewMessageReceived(); return; }));
-                            message_thd.Start();
+                            Thread messageThread = new Thread(new ThreadStart(() => { OnNewMessageReceived(); return; }));
+                            messageThread.Start();
                         }
 
                     }

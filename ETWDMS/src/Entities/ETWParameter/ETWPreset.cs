@@ -8,14 +8,14 @@ namespace ETWDMS.Entities.ETWParameter {
     /// </summary>
     public class ETWPreset {
         public int Index { get; set; }
-        private int numOfjobs;
+        private int numOfJobs;
 
         /// <summary>
         /// Never below 1. Setting 0 or a negative value stores 1.
         /// </summary>
         public int NumOfJobs {
-            get { return numOfjobs; }
-            set { numOfjobs = value < 1 ? 1 : value; }
+            get { return numOfJobs; }
+            set { numOfJobs = value < 1 ? 1 : value; }
         }
         public Direction Direction { get; set; }
         public ProdMode Mode { get; set; }

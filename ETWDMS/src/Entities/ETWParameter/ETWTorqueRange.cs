@@ -49,10 +49,10 @@ namespace ETWDMS.Entities.ETWParameter {
         public ETWTorqueRange ToLbfFtTorqueRange() =>
             new ETWTorqueRange(ValreRa.Libs.Libs.ConvertTool.ConvertTorqueUnit.Nm2LbfFt(MinValue),
                 ValreRa.Libs.Libs.ConvertTool.ConvertTorqueUnit.Nm2LbfFt(MaxValue));
-        public ETWTorqueRange ToKgmCmTorqueRange() =>
+        public ETWTorqueRange ToKgfCmTorqueRange() =>
             new ETWTorqueRange(ValreRa.Libs.Libs.ConvertTool.ConvertTorqueUnit.Nm2KgfCm(MinValue),
                 ValreRa.Libs.Libs.ConvertTool.ConvertTorqueUnit.Nm2KgfCm(MaxValue));
-        public ETWTorqueRange ToKgmMTorqueRange() =>
+        public ETWTorqueRange ToKgfMTorqueRange() =>
             new ETWTorqueRange(ValreRa.Libs.Libs.ConvertTool.ConvertTorqueUnit.Nm2KgfM(MinValue),
                 ValreRa.Libs.Libs.ConvertTool.ConvertTorqueUnit.Nm2KgfM(MaxValue));
 
@@ -66,9 +66,9 @@ namespace ETWDMS.Entities.ETWParameter {
                 case TorqueUnit.LBF_FT:
                     return ToLbfFtTorqueRange();
                 case TorqueUnit.KGF_CM:
-                    return ToKgmCmTorqueRange();
+                    return ToKgfCmTorqueRange();
                 case TorqueUnit.KGF_M:
-                    return ToKgmMTorqueRange();
+                    return ToKgfMTorqueRange();
                 default:
                     return ToNMTorqueRange();
             }
